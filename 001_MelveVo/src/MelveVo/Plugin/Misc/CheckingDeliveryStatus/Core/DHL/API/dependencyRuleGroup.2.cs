@@ -1,0 +1,18 @@
+namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Core.DHL.API
+{
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "14.0.3.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class dependencyRuleGroup
+    {
+        [Newtonsoft.Json.JsonProperty("dependencyRuleName", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Include)]
+        public string? DependencyRuleName { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("dependencyDescription", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Include)]
+        public string? DependencyDescription { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("dependencyCondition", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Include)]
+        public string? DependencyCondition { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("requiredServiceCodes", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Include)]
+        public System.Collections.Generic.ICollection<requiredServiceCodes>? RequiredServiceCodes { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus;
+
+/// <summary>
+/// DPD API endpoint options
+/// </summary>
+public enum DPDEndpoint
+{
+    /// <summary>
+    /// Values follow declaration order, so reordering or inserting members renumbers them.
+    /// </summary>
+    Global,
+    Interlink,
+    Ireland
+}

@@ -1,0 +1,35 @@
+namespace MelveVo.Plugin.Misc.StampsConnector.Domain;
+
+public enum StampsPrintLayoutTypes
+{
+    Normal,
+    NormalLeft,
+    NormalRight,
+    Normal4X6,
+    Normal6X4,
+    Normal75X2,
+    NormalReceipt,
+    NormalCN22,
+    NormalCP72,
+    Normal4X6CN22,
+    Normal6X4CN22,
+    Normal4X6CP72,
+    Normal6X4CP72,
+    Normal4X675,
+    Normal4X675CN22,
+    Normal4X675CP72,
+    Return,
+    ReturnCN22,
+    ReturnCP72,
+    Return4X675,
+    Return4X675CN22,
+    Return4X675CP72,
+    SDC3510,
+    SDC3520,
+    SDC3530,
+    SDC3610,
+    SDC3710,
+    SDC3810,
+    SDC3820,
+    SDC3910
+}

@@ -216,7 +216,7 @@ namespace MelveVo.Plugin.Misc.ShareYourCart.Controllers
                         //описание товара находится на странице http://.../productUrl
                         string productUrl_block = string.Format("{0}/{1}",
                             storeUrlWithSlesh,
-                            Url.RouteUrl("Product", new { SeName = await _urlRecordService.GetSeNameAsync(product) }));
+                            Url.RouteUrl("Product", new { SeName = await _urlRecordService.GetSeNameAsync(product) }).TrimStart('/'));
                         desription_builder.Append(GetCouponCode(productUrl_block));
 
                         //если параметр типа картинки не статический или пустой, то 
@@ -239,7 +239,7 @@ namespace MelveVo.Plugin.Misc.ShareYourCart.Controllers
                         {
                             //генерация url описания
                             productUrl = string.Format("{0}/{1}", storeUrlWithSlesh,
-                                Url.RouteUrl("Product", new { SeName = await _urlRecordService.GetSeNameAsync(product) }));
+                                Url.RouteUrl("Product", new { SeName = await _urlRecordService.GetSeNameAsync(product) }).TrimStart('/'));
                         }
                     }
                 }
@@ -379,13 +379,13 @@ namespace MelveVo.Plugin.Misc.ShareYourCart.Controllers
             {
                 case BonusTypeAdjustment.Percent:
                     var discount_percentage = _shareYourCartSettings.DiscountPercentage;
-                    bonusText = string.Format("{0}", discount_percentage.ToString("N0"), "%");
+                    bonusText = string.Format("{0}{1}", discount_percentage.ToString("N0"), "%");
                     break;
                 case BonusTypeAdjustment.Amount:
                     var discountamount = _shareYourCartSettings.DiscountAmount;
                     var discountamountstring = discountamount.ToString("N0");
                     var pc =await _currencyService.GetCurrencyByIdAsync(_currencySettings.PrimaryStoreCurrencyId);
-                    bonusText = string.Format("{0}", discountamountstring, pc.CurrencyCode);
+                    bonusText = string.Format("{0} {1}", discountamountstring, pc.CurrencyCode);
                     break;
                 case BonusTypeAdjustment.None:
                     bonusText = "";

@@ -406,3 +406,28 @@ namespace Nop.Web.Framework.Mvc.Routing
         int Priority { get; }
     }
 }
+
+namespace Nop.Web.Areas.Admin.Models.Common
+{
+    public enum SystemWarningLevel
+    {
+        Pass,
+        Recommendation,
+        CopyrightRemovalKey,
+        Warning,
+        Fail
+    }
+
+    public record SystemWarningModel : Nop.Web.Framework.Models.BaseNopModel
+    {
+        public SystemWarningLevel Level { get; set; }
+        public string Text { get; set; }
+        public bool DontEncode { get; set; }
+    }
+
+    /// <summary>Published by the system warnings page so that plugins can add their warnings</summary>
+    public class SystemWarningCreatedEvent
+    {
+        public IList<SystemWarningModel> SystemWarnings { get; } = new List<SystemWarningModel>();
+    }
+}

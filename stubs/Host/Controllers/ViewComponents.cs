@@ -44,6 +44,7 @@ public class AdminMenuViewComponent : ViewComponent
         root.ChildNodes.Add(new AdminMenuItem { SystemName = "Configuration", Title = "Configuration" });
         root.ChildNodes[2].ChildNodes.Add(new AdminMenuItem { SystemName = "Local plugins", Title = "Plugins", Url = Url.Action("List", "Plugin", new { area = "Admin" }) });
         root.ChildNodes[2].ChildNodes.Add(new AdminMenuItem { SystemName = "Schedule tasks", Title = "Schedule tasks", Url = Url.Action("List", "ScheduleTask", new { area = "Admin" }) });
+        root.ChildNodes[2].ChildNodes.Add(new AdminMenuItem { SystemName = "System warnings", Title = "System warnings", Url = Url.Action("Warnings", "Common", new { area = "Admin" }) });
         root.ChildNodes.Add(new AdminMenuItem { SystemName = "Third party plugins", Title = "Plugins" });
         await _eventPublisher.PublishAsync(new AdminMenuCreatedEvent(root));
         return View(root);

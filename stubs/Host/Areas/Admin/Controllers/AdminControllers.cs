@@ -144,3 +144,21 @@ public class SettingController : BaseAdminController
         return LocalRedirect(Url.IsLocalUrl(returnUrl) ? returnUrl : "/Admin");
     }
 }
+
+public class CommonController : BaseAdminController
+{
+    private readonly Nop.Core.Events.IEventPublisher _eventPublisher;
+
+    public CommonController(Nop.Core.Events.IEventPublisher eventPublisher)
+    {
+        _eventPublisher = eventPublisher;
+    }
+
+    /// <summary>The system warnings page: the host's own warnings are none, the plugins add theirs</summary>
+    public async Task<IActionResult> Warnings()
+    {
+        var warnings = new Nop.Web.Areas.Admin.Models.Common.SystemWarningCreatedEvent();
+        await _eventPublisher.PublishAsync(warnings);
+        return View(warnings.SystemWarnings);
+    }
+}

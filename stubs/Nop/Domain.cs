@@ -246,7 +246,26 @@ namespace Nop.Core.Domain.Orders
         public Nop.Core.Domain.Payments.PaymentStatus PaymentStatus { get; set; }
         public string ShippingMethod { get; set; }
         public string ShippingRateComputationMethodSystemName { get; set; }
+        public string PaymentMethodSystemName { get; set; }
+        public bool PickupInStore { get; set; }
+        public int? ShippingAddressId { get; set; }
         public decimal OrderTotal { get; set; }
+        public DateTime CreatedOnUtc { get; set; }
+    }
+
+    public class OrderItem : BaseEntity
+    {
+        public int OrderId { get; set; }
+        public int ProductId { get; set; }
+        public int Quantity { get; set; }
+        public decimal? ItemWeight { get; set; }
+    }
+
+    public class OrderNote : BaseEntity
+    {
+        public int OrderId { get; set; }
+        public string Note { get; set; }
+        public bool DisplayToCustomer { get; set; }
         public DateTime CreatedOnUtc { get; set; }
     }
 }
@@ -280,6 +299,25 @@ namespace Nop.Core.Domain.Shipping
         public DateTime? ShippedDateUtc { get; set; }
         public DateTime? DeliveryDateUtc { get; set; }
         public string AdminComment { get; set; }
+        public DateTime CreatedOnUtc { get; set; }
+    }
+
+    public class ShipmentItem : BaseEntity
+    {
+        public int ShipmentId { get; set; }
+        public int OrderItemId { get; set; }
+        public int Quantity { get; set; }
+    }
+}
+
+namespace Nop.Core.Domain.Messages
+{
+    /// <summary>An e-mail the host would send: the stand-in keeps it in this queue and sends nothing</summary>
+    public class QueuedEmail : BaseEntity
+    {
+        public string To { get; set; }
+        public string Subject { get; set; }
+        public string Body { get; set; }
         public DateTime CreatedOnUtc { get; set; }
     }
 }

@@ -65,6 +65,9 @@ namespace Nop.Web.Framework.Infrastructure.Extensions
             services.AddScoped<IDiscountService, DiscountService>();
             services.AddScoped<IShoppingCartService, ShoppingCartService>();
             services.AddScoped<IOrderTotalCalculationService, OrderTotalCalculationService>();
+            services.AddScoped<IOrderService, OrderService>();
+            services.AddScoped<IOrderProcessingService, OrderProcessingService>();
+            services.AddScoped<Nop.Services.Shipping.IShipmentService, Nop.Services.Shipping.ShipmentService>();
             services.AddScoped<IPictureService, PictureService>();
             services.AddScoped<IUrlRecordService, UrlRecordService>();
             services.AddScoped<WebWorkContext>();

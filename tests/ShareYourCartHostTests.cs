@@ -22,7 +22,7 @@ public class ShareYourCartHostTests
         host.Restart();
         var admin = await host.LoginAsync("admin@example.com", "admin");
         var list = await admin.GetStringAsync("/Admin/Plugin/List");
-        var configure = Regex.Match(list, "class=\"configure\" href=\"([^\"]+)\"").Groups[1].Value;
+        var configure = Regex.Match(list, "class=\"configure\" href=\"([^\"]+ShareYourCart[^\"]+)\"").Groups[1].Value;
         Assert.Equal(host.BaseAddress + "Admin/ShareYourCartSettings/Configure", configure);
         Assert.Equal(HttpStatusCode.OK, (await admin.GetAsync(configure)).StatusCode);
 
@@ -31,7 +31,7 @@ public class ShareYourCartHostTests
             ["systemName"] = "MelveVo.Misc.ShareYourCart", ["__RequestVerificationToken"] = HostProcess.AntiforgeryToken(list)
         }));
         Assert.Equal(HttpStatusCode.Redirect, uninstall.StatusCode);
-        Assert.Equal(0L, Count(host, "SELECT COUNT(*) FROM InstalledPlugin"));
+        Assert.Equal(0L, Count(host, "SELECT COUNT(*) FROM InstalledPlugin WHERE SystemName = 'MelveVo.Misc.ShareYourCart'"));
         Assert.Equal(0L, Count(host, "SELECT COUNT(*) FROM Setting WHERE Name LIKE 'shareyourcartsettings.%'"));
         Assert.Equal(0L, Count(host, "SELECT COUNT(*) FROM LocaleStringResource WHERE ResourceName LIKE '%shareyourcart%'"));
         Assert.DoesNotContain("MelveVo.Misc.ShareYourCart", (string)host.Scalar("SELECT Value FROM Setting WHERE Name = 'widgetsettings.activewidgetsystemnames'"));

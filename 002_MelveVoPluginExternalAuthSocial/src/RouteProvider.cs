@@ -21,7 +21,7 @@ namespace MelveVo.Plugin.ExternalAuth.Social
             lang += "/";
 
             endpointRouteBuilder.MapControllerRoute(SocialExternalAuthDefaults.GoogleSignInRoute, $"{lang}{SocialExternalAuthDefaults.GoogleSignInUrl}",
-                new { controller = "SocialExternalAuth", action = "GoogleSignInCallBack" });
+                new { controller = "SocialExternalAuth", action = "AuthGoogleCredential" });
 
             endpointRouteBuilder.MapControllerRoute(SocialExternalAuthDefaults.FacebookLoginPopUpRoute,$"{lang}{SocialExternalAuthDefaults.FacebookLoginPopUpUrl}",
                 new { controller = "FacebookLoginPopUpUrl", action = "FacebookLoginPopUp" });

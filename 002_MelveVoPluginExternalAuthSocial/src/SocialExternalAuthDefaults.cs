@@ -12,6 +12,21 @@ namespace MelveVo.Plugin.ExternalAuth.Social
         /// </summary>
         public const string ProviderSystemName = "MelveVo.SocialLogin";
 
+        /// <summary>
+        /// Gets the system name of the external authentication method
+        /// </summary>
+        public static string SystemName => Logger.PluginLog.SystemName;
+
+        /// <summary>
+        /// Claim names (the last part of a claim type, upper case) of the user details
+        /// </summary>
+        public static class DefaultClaims
+        {
+            public const string FirstName = "GIVENNAME";
+            public const string LastName = "SURNAME";
+            public const string EmailAddress = "EMAILADDRESS";
+        }
+
         #endregion
 
         #region Social providers

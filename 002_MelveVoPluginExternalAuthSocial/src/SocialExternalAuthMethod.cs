@@ -5,6 +5,7 @@ using Nop.Core;
 using Nop.Core.Domain.Cms;
 using Nop.Core.Domain.Customers;
 using Nop.Core.Infrastructure;
+using Nop.Services.Cms;
 using Nop.Services.Configuration;
 using Nop.Services.Plugins;
 using System.Collections.Generic;
@@ -16,7 +17,7 @@ namespace MelveVo.Plugin.ExternalAuth.Social
     /// <summary>
     /// Represents method for the external authentication
     /// </summary>
-    public class SocialExternalAuthMethod : BasePlugin, IExternalAuthenticationMethod
+    public class SocialExternalAuthMethod : BasePlugin, IExternalAuthenticationMethod, IWidgetPlugin
     {
         #region Fields
 

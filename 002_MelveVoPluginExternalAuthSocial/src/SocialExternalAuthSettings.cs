@@ -5,7 +5,7 @@ namespace MelveVo.Plugin.ExternalAuth.Social
     /// <summary>
     /// Represents settings of the Social External auth plugin
     /// </summary>
-    public class SocialExternalAuthSettings : ISettings
+    public partial class SocialExternalAuthSettings : ISettings
     {
         /// <summary>
         /// Gets or sets value indicating whether to remember External Account by User Email

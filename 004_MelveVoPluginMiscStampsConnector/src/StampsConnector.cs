@@ -28,6 +28,8 @@ namespace MelveVo.Plugin.Misc.StampsConnector
     {
         #region Fields
 
+        public const string shippinglabelurlpath = "Plugins/Misc.StampsConnector/ShippingLabels/";
+
         private readonly ISettingService _settingService;
         private readonly IWebHelper _webHelper;
         private readonly IStampsService _stampsService;
@@ -60,7 +62,7 @@ namespace MelveVo.Plugin.Misc.StampsConnector
         /// </summary>
         public override string GetConfigurationPageUrl()
         {
-            return $"{_webHelper.GetStoreLocation()}Admin/StampsConnector/Settings";
+            return $"{_webHelper.GetStoreLocation()}Admin/StampsSettings/Configure";
         }
 
         public Task<IList<string>> GetWidgetZonesAsync()
@@ -133,14 +135,14 @@ namespace MelveVo.Plugin.Misc.StampsConnector
 
             //check queue scheduled task
             var scheduleTaskService = EngineContext.Current.Resolve<IScheduleTaskService>();
-            var task = await scheduleTaskService.GetTaskByTypeAsync("MelveVo.Stamps.Source.CheckScheduledTask");
+            var task = await scheduleTaskService.GetTaskByTypeAsync(StampsConnectorDefaults.TaskType);
             if (task == null)
             {
                 await scheduleTaskService.InsertTaskAsync(new Nop.Core.Domain.ScheduleTasks.ScheduleTask
                 {
                     Name = "Synchronization shipment with Stamps.com",
                     Seconds = 60 * 60 * 1,
-                    Type = "MelveVo.Stamps.Source.CheckScheduledTask",
+                    Type = StampsConnectorDefaults.TaskType,
                     Enabled = true,
                     StopOnError = false
                 });
@@ -176,7 +178,7 @@ namespace MelveVo.Plugin.Misc.StampsConnector
 
             //delete queue scheduled task
             var scheduleTaskService = EngineContext.Current.Resolve<IScheduleTaskService>();
-            var scheduleTask = await scheduleTaskService.GetTaskByTypeAsync("MelveVo.Stamps.Source.CheckScheduledTask");
+            var scheduleTask = await scheduleTaskService.GetTaskByTypeAsync(StampsConnectorDefaults.TaskType);
             if (scheduleTask != null)
             {
                 await scheduleTaskService.DeleteTaskAsync(scheduleTask);
@@ -202,7 +204,7 @@ namespace MelveVo.Plugin.Misc.StampsConnector
             var task = await scheduleTaskService.GetTaskByTypeAsync("MelveVo.Stamps.Source.CheckScheduledTask");
             if (task != null)
             {
-                task.Type = "MelveVo.Misc.StampsConnector.CheckScheduledTask";
+                task.Type = StampsConnectorDefaults.TaskType;
                 await scheduleTaskService.UpdateTaskAsync(task);
             }
 

@@ -5,6 +5,7 @@ using Host;
 using Microsoft.AspNetCore.Mvc.ApplicationParts;
 using Nop.Core.Infrastructure;
 using Nop.Data;
+using Nop.Services.Authentication.External;
 using Nop.Services.Plugins;
 using Nop.Web.Framework;
 using Nop.Web.Framework.Infrastructure.Extensions;
@@ -30,7 +31,8 @@ builder.Services.AddAuthentication(NopAuthenticationDefaults.AuthenticationSchem
     {
         options.LoginPath = "/login";
         options.Cookie.Name = ".Nop.Authentication";
-    });
+    })
+    .AddExternalAuthentication(pluginTypes);
 builder.Services.AddHttpClient();
 builder.Services.AddHostedService<ScheduleTaskHostedService>();
 
@@ -42,7 +44,10 @@ var app = builder.Build();
 EngineContext.Replace(new NopEngine(app.Services));
 await HostSetup.StartAsync(app.Services, seedPath);
 
+// the plugins' static files (Plugins/<folder>/...), as the host serves them
+app.UseStaticFiles(new StaticFileOptions { FileProvider = new Microsoft.Extensions.FileProviders.PhysicalFileProvider(Path.Combine(root, "Plugins")), RequestPath = "/Plugins" });
 app.UseRouting();
+app.UseSession();
 app.UseAuthentication();
 app.UseAuthorization();
 foreach (var startup in startups)

@@ -63,6 +63,8 @@ namespace Nop.Core.Domain.Customers
         public static string GuestsRoleName => "Guests";
         public static string FirstNameAttribute => "FirstName";
         public static string LastNameAttribute => "LastName";
+        public static string DateOfBirthAttribute => "DateOfBirth";
+        public static string AvatarPictureIdAttribute => "AvatarPictureId";
     }
 }
 
@@ -166,6 +168,12 @@ namespace Nop.Core.Domain.Catalog
         public decimal Price { get; set; }
         public bool CallForPrice { get; set; }
         public bool Published { get; set; }
+        public bool IsShipEnabled { get; set; }
+        public int WarehouseId { get; set; }
+        public decimal Weight { get; set; }
+        public decimal Length { get; set; }
+        public decimal Width { get; set; }
+        public decimal Height { get; set; }
     }
 
     public class ProductPicture : BaseEntity

@@ -69,14 +69,24 @@ namespace Nop.Web.Framework.Infrastructure.Extensions
             services.AddScoped<IOrderProcessingService, OrderProcessingService>();
             services.AddScoped<Nop.Services.Shipping.IShipmentService, Nop.Services.Shipping.ShipmentService>();
             services.AddScoped<IPictureService, PictureService>();
+            services.AddScoped<IAddressService, AddressService>();
+            services.AddScoped<ICountryService, CountryService>();
+            services.AddScoped<IStateProvinceService, StateProvinceService>();
+            services.AddScoped<IMeasureService, MeasureService>();
+            services.AddScoped<IProductAttributeFormatter, ProductAttributeFormatter>();
+            services.AddScoped<Nop.Services.Shipping.IShippingService, Nop.Services.Shipping.ShippingService>();
+            services.AddScoped<Nop.Services.Shipping.IShippingPluginManager, Nop.Services.Shipping.ShippingPluginManager>();
+            services.AddScoped<Nop.Web.Areas.Admin.Factories.ICommonModelFactory, Nop.Web.Areas.Admin.Factories.CommonModelFactory>();
             services.AddScoped<IUrlRecordService, UrlRecordService>();
             services.AddScoped<WebWorkContext>();
             services.AddScoped<IWorkContext>(sp => sp.GetRequiredService<WebWorkContext>());
             services.AddScoped<IStoreContext, WebStoreContext>();
             services.AddScoped<IWebHelper, WebHelper>();
             services.AddScoped<IThemeContext, ThemeContext>();
+            Nop.Services.Authentication.External.ExternalAuthenticationExtensions.AddExternalAuthenticationServices(services);
 
             var assemblies = new[] { typeof(ISettings).Assembly }.Concat(plugins.Descriptors.Select(d => d.ReferencedAssembly)).Distinct().ToList();
+            Nop.Data.Migrations.MigrationManager.Register(services, dataSettings, assemblies);
             foreach (var type in assemblies.SelectMany(a => a.GetTypes()).Where(t => t is { IsClass: true, IsAbstract: false }))
             {
                 if (typeof(ISettings).IsAssignableFrom(type))

@@ -345,6 +345,8 @@ namespace Nop.Services.Security
         public const string ManagePlugins = "ManagePlugins";
         public const string ManageScheduleTasks = "ManageScheduleTasks";
         public const string ManageOrders = "ManageOrders";
+        public const string ManageShippingSettings = "ManageShippingSettings";
+        public const string ManageExternalAuthenticationMethods = "ManageExternalAuthenticationMethods";
     }
 
     public interface IPermissionService

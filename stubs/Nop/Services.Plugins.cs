@@ -141,6 +141,7 @@ namespace Nop.Services.Plugins
         {
             if ((await RefreshAsync()).Single(d => d == descriptor).Installed)
                 return;
+            _serviceProvider.GetRequiredService<Nop.Data.Migrations.MigrationManager>().ApplyUpMigrations(descriptor.ReferencedAssembly);
             await descriptor.Instance<IPlugin>(_serviceProvider).InstallAsync();
             await _installedRepository.InsertAsync(new InstalledPlugin { SystemName = descriptor.SystemName, Version = descriptor.Version });
             descriptor.Installed = true;
@@ -151,6 +152,7 @@ namespace Nop.Services.Plugins
             if (!(await RefreshAsync()).Single(d => d == descriptor).Installed)
                 return;
             await descriptor.Instance<IPlugin>(_serviceProvider).UninstallAsync();
+            _serviceProvider.GetRequiredService<Nop.Data.Migrations.MigrationManager>().ApplyDownMigrations(descriptor.ReferencedAssembly);
             await _installedRepository.DeleteAsync(p => p.SystemName == descriptor.SystemName);
             descriptor.Installed = false;
         }
@@ -178,7 +180,8 @@ namespace Nop.Services.Cms
     public interface IWidgetPlugin : IPlugin
     {
         Task<IList<string>> GetWidgetZonesAsync();
-        Type GetWidgetViewComponent(string widgetZone);
+        /// <summary>A widget of the older form names its view component instead (GetWidgetViewComponentName) and has none here</summary>
+        Type GetWidgetViewComponent(string widgetZone) => null;
         bool HideInWidgetList { get; }
     }
 

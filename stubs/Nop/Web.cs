@@ -64,6 +64,8 @@ namespace Nop.Web.Framework
         public const string AuthenticationScheme = "Authentication";
         public const string CustomerGuidClaimType = "CustomerGuid";
         public const string GuestCustomerCookie = ".Nop.Customer";
+        public const string ExternalAuthenticationScheme = "ExternalAuthentication";
+        public const string ExternalAuthenticationErrorsSessionKey = "nop.externalauth.errors";
     }
 
     /// <summary>The customer of the request: the signed-in one, or a guest kept in a cookie</summary>

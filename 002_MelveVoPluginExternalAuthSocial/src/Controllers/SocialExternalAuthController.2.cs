@@ -14,6 +14,8 @@ namespace MelveVo.Plugin.ExternalAuth.Social.Controllers
 {
     public partial class SocialExternalAuthController : BasePluginController
     {
+        [Area(Nop.Web.Framework.AreaNames.Admin)]
+        [Nop.Web.Framework.AuthorizeAdmin]
         public async Task<IActionResult> Configure()
         {
             if (!await _permissionService.AuthorizeAsync(StandardPermissionProvider.ManageExternalAuthenticationMethods))

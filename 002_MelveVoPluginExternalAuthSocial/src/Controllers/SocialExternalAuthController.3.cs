@@ -39,6 +39,8 @@ namespace MelveVo.Plugin.ExternalAuth.Social.Controllers
     public partial class SocialExternalAuthController : BasePluginController
     {
         [HttpPost]
+        [Area(Nop.Web.Framework.AreaNames.Admin)]
+        [Nop.Web.Framework.AuthorizeAdmin]
         public async Task<IActionResult> Configure(ConfigurationModel model)
         {
             if (!await _permissionService.AuthorizeAsync(StandardPermissionProvider.ManageExternalAuthenticationMethods))

@@ -24,6 +24,7 @@ namespace MelveVo.Plugin.ExternalAuth.Social.Controllers;
 
 public partial class SocialExternalAuthController : BasePluginController
 {
+    [IgnoreAntiforgeryToken]
     public async Task<IActionResult> AuthGoogleCredential(string credential, string returnUrl)
     {
         if (LogEnabled) await LogMessageAsync($".AuthGoogleCredential -- {returnUrl}");
@@ -109,8 +110,8 @@ public partial class SocialExternalAuthController : BasePluginController
 
         parameters.Claims.Add(new ExternalAuthenticationClaim("name", email));
         parameters.Claims.Add(new ExternalAuthenticationClaim("id", email));
-        parameters.Claims.Add(new ExternalAuthenticationClaim("first_name", given_name));
-        parameters.Claims.Add(new ExternalAuthenticationClaim("last_name", family_name));
+        parameters.Claims.Add(new ExternalAuthenticationClaim(ExternalAuthenticationDefaults.FirstNameClaimType, given_name));
+        parameters.Claims.Add(new ExternalAuthenticationClaim(ExternalAuthenticationDefaults.LastNameClaimType, family_name));
 
         if (!string.IsNullOrWhiteSpace(_socialExternalAuthSettings.RedirectUrlAfterLogin))
             returnUrl = _socialExternalAuthSettings.RedirectUrlAfterLogin;

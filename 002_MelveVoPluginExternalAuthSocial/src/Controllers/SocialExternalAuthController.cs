@@ -29,7 +29,7 @@ public partial class SocialExternalAuthController : BasePluginController
 
         o.ClearLogFile();
 
-        return RedirectToAction(nameof(Models.ConfigurationModel.LogFile), "Configure", new { area = AreaNames.Admin });
+        return RedirectToAction(nameof(Configure), "SocialExternalAuth", new { area = AreaNames.Admin });
     }
 
     /// <summary>
@@ -46,7 +46,7 @@ public partial class SocialExternalAuthController : BasePluginController
         if (fileContent != null)
             return File(fileContent, MimeTypes.ApplicationJson, o.GetFileName());
         else
-            return RedirectToAction(nameof(Models.ConfigurationModel.LogFile), "Configure", new { area = AreaNames.Admin });
+            return RedirectToAction(nameof(Configure), "SocialExternalAuth", new { area = AreaNames.Admin });
     }
 
     /// <summary>
@@ -77,7 +77,7 @@ public partial class SocialExternalAuthController : BasePluginController
 
         var properties = new AuthenticationProperties
         {
-            RedirectUri = Url.Action(nameof(LoginCallback), "SocialExternalAuth", new { provider, returnUrl })
+            RedirectUri = Url.Action(nameof(SignIn), "SocialExternalAuth", new { provider, returnUrl })
         };
         properties.SetString(SocialExternalAuthDefaults.ErrorCallback, Url.RouteUrl("Login", new { returnUrl }));
         return Challenge(properties, scheme);

@@ -8,7 +8,7 @@ namespace MelveVo.Plugin.ExternalAuth.Social.Models
     /// <summary>
     /// Represents plugin configuration model
     /// </summary>
-    public record ConfigurationModel : BaseNopModel
+    public partial record ConfigurationModel : BaseNopModel
     {
         #region Properties
 

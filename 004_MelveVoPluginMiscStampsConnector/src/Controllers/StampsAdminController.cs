@@ -96,7 +96,7 @@ namespace MelveVo.Plugin.Misc.StampsConnector.Controllers
 
         private string GetShippingLabelUrl(string shippinglabelfilename)
         {
-            return _webHelper.GetStoreLocation() + StampsConnector.shippinglabelurlpath + shippinglabelfilename;
+            return _webHelper.GetStoreLocation() + StampsConnector.shippinglabelurlpath + System.IO.Path.GetFileName(shippinglabelfilename);
         }
 
         private void ErrorNotification(string message, bool encode = true)

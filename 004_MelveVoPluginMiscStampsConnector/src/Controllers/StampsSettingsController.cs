@@ -265,7 +265,7 @@ namespace MelveVo.Plugin.Misc.StampsConnector.Controllers
             }
             //check register
             await CheckRegisterAsync();
-            return View(ColorToBold("~/Plugins/Misc.StampsConnector/Views/Configure.cshtml"), model);
+            return View("~/Plugins/Misc.StampsConnector/Views/Configure.cshtml", model);
         }
 
         [HttpPost]
@@ -331,7 +331,7 @@ namespace MelveVo.Plugin.Misc.StampsConnector.Controllers
             var shippingMethods = await _shippingService.GetAllShippingMethodsAsync();
             foreach (var shippingMethod2 in shippingMethods)
             {
-                string serviceType = MelveVo.Plugin.Misc.StampsConnector.Domain.StampsServiceTypes.GetServiceType(ServiceType.None);                
+                string serviceType = MelveVo.Plugin.Misc.StampsConnector.Domain.StampsServiceTypes.GetName(ServiceType.Unknown);                
                 string packageType = stampsSettings.PackageType.ToString();
                 bool hasSignature = false;
                 string additionalOption = "";
@@ -359,9 +359,9 @@ namespace MelveVo.Plugin.Misc.StampsConnector.Controllers
                 {
                     additionalOption = method.Trim();
                 }
-                string shippingMethodMapSettingKey = "ShippingMethodMap" + shippingMethod2.Id;
+                string shippingMethodMapSettingKey = "stampsconnector.shipmentmethodmap.shippingmethodid" + shippingMethod2.Id;
                 string shippingMethodMapSettingValue = serviceType + PaymentConsts.RP + packageType + PaymentConsts.RP + hasSignature + PaymentConsts.RP + additionalOption;
-                await _settingService.SetSettingAsync(shippingMethodMapSettingKey, shippingMethodMapSettingValue, storeId, false);
+                await _settingService.SetSettingAsync(shippingMethodMapSettingKey, shippingMethodMapSettingValue, 0, false);
             }
 
             //carrierServices
@@ -373,7 +373,7 @@ namespace MelveVo.Plugin.Misc.StampsConnector.Controllers
                 {
                     availableCarrierServicesCount++;
                     var serviceType = StampsServiceTypes.GetServiceType(checkedCarrier);
-                    if (serviceType != ServiceType.None)
+                    if (serviceType != ServiceType.Unknown)
                     {
                         carrierServices.AppendFormat("<{0}>", serviceType);
                     }
@@ -382,7 +382,7 @@ namespace MelveVo.Plugin.Misc.StampsConnector.Controllers
             //Select one service Offered
             if(availableCarrierServicesCount == 0)
             {
-                stampsSettings.CarrierServicesOffered = "<ExpressMail>";
+                stampsSettings.CarrierServicesOffered = "<USXM>";
             }
             else
             {

@@ -1,4 +1,4 @@
-using static MelveVo.Plugin.Misc.StampsConnector.StampsServiceReference;
+using MelveVo.Plugin.Misc.StampsConnector.StampsServiceReference;
 
 namespace MelveVo.Plugin.Misc.StampsConnector.Domain;
 

@@ -54,24 +54,12 @@ namespace MelveVo.Plugin.Misc.StampsConnector.Domain
         /// </summary>
         private static readonly Dictionary<string, string> _servicesTypes = new Dictionary<string, string>
         {
-            { "US-First Class", "USFirstClass" },
-            { "US-Priority Mail Flat Rate Box", "USPriorityFlatRateBox" },
-            { "US-Express Mail Flat Rate Envelope", "USExpressFlatRateEnvelope" },
-            { "US-Parcel Select Ground", "USParcelSelect" },
-            { "US-Priority Mail Flat Rate Envelope", "USPriorityFlatRateEnvelope" },
-            { "US-Media Mail", "USMediaMail" },
-            { "US-Priority Mail", "USPriorityMail" },
-            { "US-Express Mail", "USExpressMail" },
-            { "US-Library Mail", "USLibraryMail" },
-            { "USPS Retail-First Class", "USFirstClass" },
-            { "USPS Retail-Priority Mail Flat Rate Box", "USPriorityFlatRateBox" },
-            { "USPS Retail-Express Mail Flat Rate Envelope", "USExpressFlatRateEnvelope" },
-            { "USPS Retail-Parcel Select Ground", "USParcelSelect" },
-            { "USPS Retail-Priority Mail Flat Rate Envelope", "USPriorityFlatRateEnvelope" },
-            { "USPS Retail-Media Mail", "USMediaMail" },
-            { "USPS Retail-Priority Mail", "USPriorityMail" },
-            { "USPS Retail-Express Mail", "USExpressMail" },
-            { "USPS Retail-Library Mail", "USLibraryMail" },
+            { "USFC", "US-First Class" },
+            { "USPM", "US-Priority Mail" },
+            { "USXM", "US-Express Mail" },
+            { "USPS", "US-Parcel Select Ground" },
+            { "USMM", "US-Media Mail" },
+            { "USLM", "US-Library Mail" },
         };
     }
 }

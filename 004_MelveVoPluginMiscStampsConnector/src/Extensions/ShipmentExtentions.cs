@@ -17,7 +17,7 @@ public static class ShipmentExtentions
         if (order is null)
             return false;
 
-        if (order.ShippingStatus == ShippingStatus.Shipped)
+        if (order.ShippingStatus == ShippingStatus.Delivered)
             return false;
 
         var settings = await EngineContext.Current.Resolve<ISettingService>().LoadSettingAsync<StampsSettings>(order.StoreId);

@@ -18,7 +18,7 @@ public interface IStampsService
     /// Parsing shipping method name
     /// </summary>
     /// <param name="order">Order</param>
-    Task<(ServiceType serviceType, PackageTypeV8 packageTypeV8, bool enableSignatureConfirmation, bool enableCarbonNeutralPostage)> ParceShipmentMethodAsync(Order order);
+    Task<(ServiceType serviceType, PackageTypeV8 packageType, bool hasSignature, bool hasDeliveryConfirmation)> ParceShipmentMethodAsync(Order order);
 
     /// <summary>
     /// Get order weight
@@ -36,20 +36,20 @@ public interface IStampsService
     /// </summary>
     /// <param name="order">Order</param>
     /// <param name="carrierServiceMethod">Carrier service method model</param>
-    Task<(bool success, string errorMessage, IList<string> labelNames)> GetShippingLabelAsync(Order order, CarrierServiceMethod carrierServiceMethod);
+    Task<(bool success, string trackingNumber, IList<string> warnings)> GetShippingLabelAsync(Order order, CarrierServiceMethod carrierServiceMethod);
 
     /// <summary>
     /// Checking delivery confirrmation. If is ok makes shipment delivered.
     /// </summary>
     /// <param name="shipment">Shipment</param>
-    Task<(bool success, IList<string> messages)> CheckDeliveryConfirmationAsync(Shipment shipment);
+    Task<(bool isDelivered, IList<string> warnings)> CheckDeliveryConfirmationAsync(Shipment shipment);
 
     /// <summary>
     /// Calling too CancelIndicium. 
     /// If cancel is success makes shipment deleted.
     /// </summary>
     /// <param name="shipment">Shipment</param>
-    Task<(bool success, IList<string> messages)> CancelIndiciumAsync(Shipment shipment);
+    Task<(bool isCancelled, IList<string> warnings)> CancelIndiciumAsync(Shipment shipment);
 
     /// <summary>
     /// Synchronization. 
@@ -61,13 +61,13 @@ public interface IStampsService
     /// </summary>
     /// <param name="storeId">Current storeId</param>
     /// <param name="purchaseAmount">The amount</param>
-    Task<(decimal? newBalance, IList<string>messages)> PurchasePostageAsync(int storeId, decimal purchaseAmount);
+    Task<(decimal? amount, IList<string> warnings)> PurchasePostageAsync(int storeId, decimal purchaseAmount);
 
     /// <summary>
     /// Gets postage balance with stampscom
     /// </summary>
     /// <param name="storeId">Current storeId</param>
-    Task<(decimal? postageBalance, IList<string> messages)> GetPostageBalanceAsync(int storeId);
+    Task<(decimal? amount, IList<string> warnings)> GetPostageBalanceAsync(int storeId);
 
     /// <summary>
     /// Gets shipping label file name
@@ -83,7 +83,7 @@ public interface IStampsService
     /// </summary>
     /// <param name="getShippingOptionRequest">Information for calculation</param>
     /// <returns>Array of shipping options</returns>
-    Task<(IList<ShippingOption> shippingOptions, IList<string> errors)> GetRatesAsync(GetShippingOptionRequest getShippingOptionRequest);
+    Task<(IList<ShippingOption> shippingOptions, IList<string> warnings)> GetRatesAsync(GetShippingOptionRequest getShippingOptionRequest);
 
     /// <summary>
     /// Gets shipment events

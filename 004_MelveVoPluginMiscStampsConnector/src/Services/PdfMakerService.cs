@@ -104,7 +104,7 @@ namespace MelveVo.Plugin.Misc.StampsConnector.Services
                 {
                     if (!string.IsNullOrWhiteSpace(file) && file.EndsWith(".pdf", StringComparison.InvariantCultureIgnoreCase))
                     {
-                        var reader = new PdfReader(_sService.GetShippingLabelsFolder() + "\\" + file);
+                        var reader = new PdfReader(file);
                         int pages = reader.NumberOfPages;
                         for (int i = 1; i <= pages; i++)
                         {

@@ -600,7 +600,7 @@ namespace MelveVo.Plugin.Misc.StampsConnector.Services
                     trackingNumber,
                     rate,
                     fromAddress, toAddress, null, null,
-                    stampsSettings.SampleMode, PostageMode.Normal, stampsSettings.ImageType, EltronPrinterDPIType.NoPrinterEncoding, userData,
+                    stampsSettings.SampleMode, PostageMode.Normal, stampsSettings.ImageType, EltronPrinterDPIType.Default, userData,
                     0, false, null, 0, null, null, null, null, null, false, NonDeliveryOption.Return, null, "", false,
                     order.Id.ToString(), stampsSettings.PaperSize, null, false, null, ImageDpi.ImageDpiDefault, "",
                     order.Id.ToString(), false, 0, "", "", "", "");
@@ -862,7 +862,7 @@ namespace MelveVo.Plugin.Misc.StampsConnector.Services
                         //offered service?
                         if (!String.IsNullOrEmpty(stampsSettings.CarrierServicesOffered))
                         {
-                            if (!stampsSettings.CarrierServicesOffered.Contains("[" + rate2.ServiceType.ToString() + "]"))
+                            if (!stampsSettings.CarrierServicesOffered.Contains("<" + rate2.ServiceType.ToString() + ">"))
                                 continue;
                         }
 
@@ -1351,7 +1351,7 @@ namespace MelveVo.Plugin.Misc.StampsConnector.Services
             var methodMapKeySettings = await this._settingService.GetSettingByKeyAsync<string>($"stampsconnector.shipmentmethodmap.shippingmethodid{shippingMethodId}", "");
             if (!string.IsNullOrWhiteSpace(methodMapKeySettings))
             {
-                var settings = methodMapKeySettings.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);//parse str[1];str[2];str3[];
+                var settings = methodMapKeySettings.Split(new[] { ';' }, StringSplitOptions.None);//parse str[1];str[2];str3[];
                 if (settings.Count() == 4)
                 {
                     shipmentMethodMap.ServiceType = settings[0];

@@ -50,18 +50,26 @@ public class ShoppingCartController : Controller
     private readonly IShoppingCartService _shoppingCartService;
     private readonly IProductService _productService;
     private readonly IPriceFormatter _priceFormatter;
+    private readonly Nop.Services.Shipping.IShippingService _shippingService;
+    private readonly Nop.Services.Directory.ICountryService _countryService;
+    private readonly Nop.Services.Directory.IStateProvinceService _stateProvinceService;
 
-    public ShoppingCartController(IWorkContext workContext, IStoreContext storeContext, IShoppingCartService shoppingCartService, IProductService productService, IPriceFormatter priceFormatter)
+    public ShoppingCartController(IWorkContext workContext, IStoreContext storeContext, IShoppingCartService shoppingCartService, IProductService productService, IPriceFormatter priceFormatter,
+        Nop.Services.Shipping.IShippingService shippingService, Nop.Services.Directory.ICountryService countryService, Nop.Services.Directory.IStateProvinceService stateProvinceService)
     {
         _workContext = workContext;
         _storeContext = storeContext;
         _shoppingCartService = shoppingCartService;
         _productService = productService;
         _priceFormatter = priceFormatter;
+        _shippingService = shippingService;
+        _countryService = countryService;
+        _stateProvinceService = stateProvinceService;
     }
 
+    /// <summary>The cart; with a destination (country, state, ZIP code) it also estimates shipping: the options of the active shipping-rate methods</summary>
     [Route("cart")]
-    public async Task<IActionResult> Cart()
+    public async Task<IActionResult> Cart(Nop.Core.Domain.Common.Address estimate)
     {
         var store = await _storeContext.GetCurrentStoreAsync();
         var cart = await _shoppingCartService.GetShoppingCartAsync(await _workContext.GetCurrentCustomerAsync(), ShoppingCartType.ShoppingCart, store.Id);
@@ -71,6 +79,16 @@ public class ShoppingCartController : Controller
             var product = await _productService.GetProductByIdAsync(item.ProductId);
             var (subTotal, _, _, _) = await _shoppingCartService.GetSubTotalAsync(item, false);
             model.Lines.Add(new CartLine(product?.Name, item.Quantity, await _priceFormatter.FormatPriceAsync(subTotal)));
+        }
+        model.Estimate = estimate;
+        model.Countries = await _countryService.GetAllCountriesAsync();
+        model.States = await _stateProvinceService.GetStateProvincesAsync();
+        if (estimate.CountryId.HasValue && !string.IsNullOrWhiteSpace(estimate.ZipPostalCode))
+        {
+            var response = await _shippingService.GetShippingOptionsAsync(cart, estimate, store.Id);
+            foreach (var option in response.ShippingOptions)
+                model.ShippingOptions.Add(new CartShippingOption(option.Name, option.Description, await _priceFormatter.FormatPriceAsync(option.Rate)));
+            model.ShippingErrors = response.Errors;
         }
         return View(model);
     }
@@ -85,7 +103,7 @@ public class CustomerController : Controller
         _customerService = customerService;
     }
 
-    [HttpGet("login")]
+    [HttpGet("login", Name = "Login")]
     public IActionResult Login(string returnUrl) => View(new LoginModel { ReturnUrl = returnUrl });
 
     [HttpPost("login")]

@@ -23,6 +23,7 @@ namespace MelveVo.Plugin.ExternalAuth.Social.Core.MailRu
             ClaimActions.MapJsonKey(ClaimTypes.Locality, "location");
             ClaimActions.MapJsonKey(ClaimTypes.Gender, "sex");
             ClaimActions.MapJsonKey(ClaimTypes.DateOfBirth, "birthday");
+            ClaimActions.MapJsonKey(ClaimTypes.Email, "email");
         }
     }
 }

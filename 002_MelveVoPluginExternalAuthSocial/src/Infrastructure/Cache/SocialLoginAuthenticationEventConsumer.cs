@@ -148,11 +148,13 @@ namespace MelveVo.Plugin.ExternalAuth.Social.Infrastructure.Cache
                 if (string.IsNullOrWhiteSpace(firstName))
                 {
                     eventMessage.AuthenticationParameters.Claims.Add(new ExternalAuthenticationClaim(ExternalAuthenticationDefaults.FirstNameClaimType, first));
+                    firstName = first;
                 }
 
                 if (string.IsNullOrWhiteSpace(lastName))
                 {
                     eventMessage.AuthenticationParameters.Claims.Add(new ExternalAuthenticationClaim(ExternalAuthenticationDefaults.LastNameClaimType, last));
+                    lastName = last;
                 }
             }
 

@@ -147,18 +147,13 @@ public class SettingController : BaseAdminController
 
 public class CommonController : BaseAdminController
 {
-    private readonly Nop.Core.Events.IEventPublisher _eventPublisher;
+    private readonly Nop.Web.Areas.Admin.Factories.ICommonModelFactory _commonModelFactory;
 
-    public CommonController(Nop.Core.Events.IEventPublisher eventPublisher)
+    public CommonController(Nop.Web.Areas.Admin.Factories.ICommonModelFactory commonModelFactory)
     {
-        _eventPublisher = eventPublisher;
+        _commonModelFactory = commonModelFactory;
     }
 
     /// <summary>The system warnings page: the host's own warnings are none, the plugins add theirs</summary>
-    public async Task<IActionResult> Warnings()
-    {
-        var warnings = new Nop.Web.Areas.Admin.Models.Common.SystemWarningCreatedEvent();
-        await _eventPublisher.PublishAsync(warnings);
-        return View(warnings.SystemWarnings);
-    }
+    public async Task<IActionResult> Warnings() => View(await _commonModelFactory.PrepareSystemWarningModelsAsync());
 }

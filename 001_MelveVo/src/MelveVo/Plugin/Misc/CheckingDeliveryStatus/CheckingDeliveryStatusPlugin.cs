@@ -42,7 +42,7 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus
 		#region Properties
 		public override string GetConfigurationPageUrl()
 		{
-			return $"{_webHelper.GetStoreLocation()}Admin/CheckingDeliveryStatus/Configure";
+			return $"{_webHelper.GetStoreLocation()}Admin/CheckingDeliverySettings/Configure";
 		}
 
 		public Task<IList<string>> GetWidgetZonesAsync()
@@ -98,6 +98,10 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus
 				});
 			}
 
+			//the trial period counts from the first installation
+			if (await _settingService.GetSettingByKeyAsync<DateTime?>(PluginLog.InstallDateSettingKey) == null)
+				await _settingService.SetSettingAsync(PluginLog.InstallDateSettingKey, DateTime.UtcNow);
+
 			await base.InstallAsync();
 		}
 
@@ -110,7 +114,7 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus
 			await InstallLocaleResources.UnInstallAsync(PluginLog.SystemName);
 
 			//schedule task
-			var task = await _scheduleTaskService.GetTaskByTypeAsync(CheckingDeliveryStatusDefaults.OldTaskType);
+			var task = await _scheduleTaskService.GetTaskByTypeAsync(CheckingDeliveryStatusDefaults.TaskType);
 			if (task != null)
 				await _scheduleTaskService.DeleteTaskAsync(task);
 

@@ -10,5 +10,9 @@ public enum DPDEndpoint
     /// </summary>
     Global,
     Interlink,
-    Ireland
+    Ireland,
+
+    //the names the checker uses, by position: the stored values stay
+    CNS = Global,
+    UK = Interlink
 }

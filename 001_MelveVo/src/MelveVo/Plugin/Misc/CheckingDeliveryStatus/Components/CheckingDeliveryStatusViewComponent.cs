@@ -210,7 +210,7 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Components
                     return Content("");
                 }
 
-                return await ViewAsync(this.GetViewName("updatedeliveryinfo"));
+                return View(this.GetViewName("UpdateDeliveryInfo"));
             }
 
             if (!controller.Equals("ShipmentDeliveryStatus", StringComparison.InvariantCultureIgnoreCase))
@@ -240,12 +240,12 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Components
                     return Content("");
                 }
 
-                return await ViewAsync(GetViewName("UpdateDeliveryInfo"), eId);
+                return View(GetViewName("UpdateDeliveryInfo"), eId);
             }
 
             if (action.Equals("OrderItems", StringComparison.InvariantCultureIgnoreCase))
             {
-                eId = GetRouteDataIntValue("shipmentId");
+                eId = GetRouteDataIntValue("orderId");
                 if (0 == eId)
                 {
                     return Content("");
@@ -258,7 +258,7 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Components
                     return Content("");
                 }
 
-                return await ViewAsync(GetViewName("updatedeliveryinfo"), eId);
+                return View(GetViewName("UpdateDeliveryInfo"), eId);
             }
             if (action.Equals("GetSettings", StringComparison.InvariantCultureIgnoreCase))
             {
@@ -267,7 +267,7 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Components
                     return Content("");
                 }
 
-                return await ViewAsync(GetViewName("GetSettings"));
+                return View(GetViewName("GetSettings"));
             }
 
             if (action.Equals("ManageProductsForGeoLogisticsAPICode", StringComparison.InvariantCultureIgnoreCase))
@@ -276,7 +276,7 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Components
                 {
                     return Content("");
                 }
-                return await ViewAsync(GetViewName("ManageProductsForGeoLogisticsAPICode"));
+                return View(GetViewName("ManageProductsForGeoLogisticsAPICode"));
             }
 
             return Content("");

@@ -105,18 +105,21 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Controllers
                 ActiveStoreScopeConfiguration = storeScope,
                 Enabled = checkingDeliveryStatusSetting.Enabled,
                 USPS_Enabled = checkingDeliveryStatusSetting.USPS_Enabled,
-                USPS_UserId = checkingDeliveryStatusSetting.USPS_UserId,
+                USPS_ConsumerKey = checkingDeliveryStatusSetting.USPS_ConsumerKey,
+                USPS_ConsumerSecret = checkingDeliveryStatusSetting.USPS_ConsumerSecret,
                 UPS_Enabled = checkingDeliveryStatusSetting.UPS_Enabled,
                 UPS_AccountNumber = checkingDeliveryStatusSetting.UPS_AccountNumber,
                 UPS_ClientId = checkingDeliveryStatusSetting.UPS_ClientId,
                 UPS_ClientSecret = checkingDeliveryStatusSetting.UPS_ClientSecret,
                 FedEx_Enabled = checkingDeliveryStatusSetting.FedEx_Enabled,
-                FedEx_Key = checkingDeliveryStatusSetting.FedEx_Key,
-                FedEx_Password = checkingDeliveryStatusSetting.FedEx_Password,
-                FedEx_AccountNumber = checkingDeliveryStatusSetting.FedEx_AccountNumber,
-                FedEx_MeterNumber = checkingDeliveryStatusSetting.FedEx_MeterNumber,
+                FedEx_ClientId = checkingDeliveryStatusSetting.FedEx_ClientId,
+                FedEx_ClientSecret = checkingDeliveryStatusSetting.FedEx_ClientSecret,
                 CanadaPost_Enabled = checkingDeliveryStatusSetting.CanadaPost_Enabled,
                 CanadaPost_Api = checkingDeliveryStatusSetting.CanadaPost_Api,
+                Canpar_Enabled = checkingDeliveryStatusSetting.Canpar_Enabled,
+                Purolator_Enabled = checkingDeliveryStatusSetting.Purolator_Enabled,
+                Purolator_Key = checkingDeliveryStatusSetting.Purolator_Key,
+                Purolator_Password = checkingDeliveryStatusSetting.Purolator_Password,
                 AustraliaPost_Enabled = checkingDeliveryStatusSetting.AustraliaPost_Enabled,
                 AustraliaPost_Accountnumber = checkingDeliveryStatusSetting.AustraliaPost_Accountnumber,
                 RoyalMail_Enabled = checkingDeliveryStatusSetting.RoyalMail_Enabled,
@@ -124,6 +127,9 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Controllers
                 DHL_Enabled = checkingDeliveryStatusSetting.DHL_Enabled,
                 DHL_APIKey = checkingDeliveryStatusSetting.DHL_APIKey,
                 DHL_APISecret = checkingDeliveryStatusSetting.DHL_APISecret,
+                DHLUnified_Enabled = checkingDeliveryStatusSetting.DHLUnified_Enabled,
+                DHLUnified_APIKey = checkingDeliveryStatusSetting.DHLUnified_APIKey,
+                DHLUnified_Service = checkingDeliveryStatusSetting.DHLUnified_Service,
                 DPD_Enabled = checkingDeliveryStatusSetting.DPD_Enabled,
                 DPD_Endpoint = (int)checkingDeliveryStatusSetting.DPD_Endpoint,
                 DPDEndpointValues = await checkingDeliveryStatusSetting.DPD_Endpoint.ToSelectListAsync()
@@ -141,9 +147,6 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Controllers
             model.Leopards_Enabled = checkingDeliveryStatusSetting.Leopards_Enabled;
             model.Leopards_Api_Key = checkingDeliveryStatusSetting.Leopards_Api_Key;
             model.Leopards_Api_Password = checkingDeliveryStatusSetting.Leopards_Api_Password;
-            model.Stallion_Enabled = checkingDeliveryStatusSetting.Stallion_Enabled;
-            model.Stallion_Username = checkingDeliveryStatusSetting.Stallion_Username;
-            model.Stallion_Password = checkingDeliveryStatusSetting.Stallion_Password;
             model.ChangeOrderStatusComplete = checkingDeliveryStatusSetting.ChangeOrderStatusComplete;
             model.CheckShippingMethodFromOrder = checkingDeliveryStatusSetting.CheckShippingMethodFromOrder;
             model.NotifyCustomerAboutDeliveredParcel = checkingDeliveryStatusSetting.NotifyCustomerAboutDeliveredParcel;
@@ -154,18 +157,21 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Controllers
             {
                 model.Enabled_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.Enabled, storeScope);
                 model.USPS_Enabled_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.USPS_Enabled, storeScope);
-                model.USPS_UserId_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.USPS_UserId, storeScope);
+                model.USPS_ConsumerKey_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.USPS_ConsumerKey, storeScope);
+                model.USPS_ConsumerSecret_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.USPS_ConsumerSecret, storeScope);
                 model.UPS_Enabled_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.UPS_Enabled, storeScope);
                 model.UPS_AccountNumber_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.UPS_AccountNumber, storeScope);
                 model.UPS_ClientId_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.UPS_ClientId, storeScope);
                 model.UPS_ClientSecret_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.UPS_ClientSecret, storeScope);
                 model.FedEx_Enabled_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.FedEx_Enabled, storeScope);
-                model.FedEx_Key_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.FedEx_Key, storeScope);
-                model.FedEx_Password_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.FedEx_Password, storeScope);
-                model.FedEx_AccountNumber_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.FedEx_AccountNumber, storeScope);
-                model.FedEx_MeterNumber_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.FedEx_MeterNumber, storeScope);
+                model.FedEx_ClientId_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.FedEx_ClientId, storeScope);
+                model.FedEx_ClientSecret_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.FedEx_ClientSecret, storeScope);
                 model.CanadaPost_Enabled_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.CanadaPost_Enabled, storeScope);
                 model.CanadaPost_Api_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.CanadaPost_Api, storeScope);
+                model.Canpar_Enabled_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.Canpar_Enabled, storeScope);
+                model.Purolator_Enabled_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.Purolator_Enabled, storeScope);
+                model.Purolator_Key_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.Purolator_Key, storeScope);
+                model.Purolator_Password_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.Purolator_Password, storeScope);
                 model.AustraliaPost_Enabled_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.AustraliaPost_Enabled, storeScope);
                 model.AustraliaPost_Accountnumber_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.AustraliaPost_Accountnumber, storeScope);
                 model.RoyalMail_Enabled_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.RoyalMail_Enabled, storeScope);
@@ -173,6 +179,9 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Controllers
                 model.DHL_Enabled_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.DHL_Enabled, storeScope);
                 model.DHL_APIKey_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.DHL_APIKey, storeScope);
                 model.DHL_APISecret_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.DHL_APISecret, storeScope);
+                model.DHLUnified_Enabled_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.DHLUnified_Enabled, storeScope);
+                model.DHLUnified_APIKey_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.DHLUnified_APIKey, storeScope);
+                model.DHLUnified_Service_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.DHLUnified_Service, storeScope);
                 model.DPD_Enabled_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.DPD_Enabled, storeScope);
                 model.DPD_Endpoint_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.DPD_Endpoint, storeScope);
                 model.DPD_UserName_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.DPD_UserName, storeScope);
@@ -188,15 +197,13 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Controllers
                 model.Leopards_Enabled_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.Leopards_Enabled, storeScope);
                 model.Leopards_Api_Key_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.Leopards_Api_Key, storeScope);
                 model.Leopards_Api_Password_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.Leopards_Api_Password, storeScope);
-                model.Stallion_Enabled_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.Stallion_Enabled, storeScope);
-                model.Stallion_Username_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.Stallion_Username, storeScope);
-                model.Stallion_Password_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.Stallion_Password, storeScope);
                 model.ChangeOrderStatusComplete_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.ChangeOrderStatusComplete, storeScope);
                 model.CheckShippingMethodFromOrder_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.CheckShippingMethodFromOrder, storeScope);
                 model.NotifyCustomerAboutDeliveredParcel_OverrideForStore = await _settingService.SettingExistsAsync(checkingDeliveryStatusSetting, x => x.NotifyCustomerAboutDeliveredParcel, storeScope);
             }
 
-            model.IsRegisted = this.testdata.IsRegisted;
+            model.LicenseStatus = await this.testdata.GetLicenseStatusAsync();
+            model.TrialPeriodEnd = (await this.testdata.GetTrialPeriodEndAsync())?.ToString("yyyy-MM-dd");
             model.StoreUrl = this.testdata.StoreUrl;
             await InternalValidation();
 
@@ -220,18 +227,21 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Controllers
 
             checkingDeliveryStatusSetting.Enabled = model.Enabled;
             checkingDeliveryStatusSetting.USPS_Enabled = model.USPS_Enabled;
-            checkingDeliveryStatusSetting.USPS_UserId = model.USPS_UserId;
+            checkingDeliveryStatusSetting.USPS_ConsumerKey = model.USPS_ConsumerKey;
+            checkingDeliveryStatusSetting.USPS_ConsumerSecret = model.USPS_ConsumerSecret;
             checkingDeliveryStatusSetting.UPS_Enabled = model.UPS_Enabled;
             checkingDeliveryStatusSetting.UPS_AccountNumber = model.UPS_AccountNumber;
             checkingDeliveryStatusSetting.UPS_ClientId = model.UPS_ClientId;
             checkingDeliveryStatusSetting.UPS_ClientSecret = model.UPS_ClientSecret;
             checkingDeliveryStatusSetting.FedEx_Enabled = model.FedEx_Enabled;
-            checkingDeliveryStatusSetting.FedEx_Key = model.FedEx_Key;
-            checkingDeliveryStatusSetting.FedEx_Password = model.FedEx_Password;
-            checkingDeliveryStatusSetting.FedEx_AccountNumber = model.FedEx_AccountNumber;
-            checkingDeliveryStatusSetting.FedEx_MeterNumber = model.FedEx_MeterNumber;
+            checkingDeliveryStatusSetting.FedEx_ClientId = model.FedEx_ClientId;
+            checkingDeliveryStatusSetting.FedEx_ClientSecret = model.FedEx_ClientSecret;
             checkingDeliveryStatusSetting.CanadaPost_Enabled = model.CanadaPost_Enabled;
             checkingDeliveryStatusSetting.CanadaPost_Api = model.CanadaPost_Api;
+            checkingDeliveryStatusSetting.Canpar_Enabled = model.Canpar_Enabled;
+            checkingDeliveryStatusSetting.Purolator_Enabled = model.Purolator_Enabled;
+            checkingDeliveryStatusSetting.Purolator_Key = model.Purolator_Key;
+            checkingDeliveryStatusSetting.Purolator_Password = model.Purolator_Password;
             checkingDeliveryStatusSetting.AustraliaPost_Enabled = model.AustraliaPost_Enabled;
             checkingDeliveryStatusSetting.AustraliaPost_Accountnumber = model.AustraliaPost_Accountnumber;
             checkingDeliveryStatusSetting.RoyalMail_Enabled = model.RoyalMail_Enabled;
@@ -239,6 +249,9 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Controllers
             checkingDeliveryStatusSetting.DHL_Enabled = model.DHL_Enabled;
             checkingDeliveryStatusSetting.DHL_APIKey = model.DHL_APIKey;
             checkingDeliveryStatusSetting.DHL_APISecret = model.DHL_APISecret;
+            checkingDeliveryStatusSetting.DHLUnified_Enabled = model.DHLUnified_Enabled;
+            checkingDeliveryStatusSetting.DHLUnified_APIKey = model.DHLUnified_APIKey;
+            checkingDeliveryStatusSetting.DHLUnified_Service = model.DHLUnified_Service;
             checkingDeliveryStatusSetting.DPD_Enabled = model.DPD_Enabled;
             checkingDeliveryStatusSetting.DPD_Endpoint = (DPDEndpoint)model.DPD_Endpoint;
             checkingDeliveryStatusSetting.DPD_UserName = model.DPD_UserName;
@@ -259,9 +272,6 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Controllers
             checkingDeliveryStatusSetting.Leopards_Enabled = model.Leopards_Enabled;
             checkingDeliveryStatusSetting.Leopards_Api_Key = model.Leopards_Api_Key;
             checkingDeliveryStatusSetting.Leopards_Api_Password = model.Leopards_Api_Password;
-            checkingDeliveryStatusSetting.Stallion_Enabled = model.Stallion_Enabled;
-            checkingDeliveryStatusSetting.Stallion_Username = model.Stallion_Username;
-            checkingDeliveryStatusSetting.Stallion_Password = model.Stallion_Password;
             checkingDeliveryStatusSetting.ChangeOrderStatusComplete = model.ChangeOrderStatusComplete;
             checkingDeliveryStatusSetting.CheckShippingMethodFromOrder = model.CheckShippingMethodFromOrder;
             checkingDeliveryStatusSetting.NotifyCustomerAboutDeliveredParcel = model.NotifyCustomerAboutDeliveredParcel;
@@ -272,18 +282,21 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Controllers
             await _settingService.SaveSettingAsync(checkingDeliveryStatusSetting, x => x.SerialNumber, clearCache: false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.Enabled, model.Enabled_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.USPS_Enabled, model.USPS_Enabled_OverrideForStore, storeScope, false);
-            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.USPS_UserId, model.USPS_UserId_OverrideForStore, storeScope, false);
+            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.USPS_ConsumerKey, model.USPS_ConsumerKey_OverrideForStore, storeScope, false);
+            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.USPS_ConsumerSecret, model.USPS_ConsumerSecret_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.UPS_Enabled, model.UPS_Enabled_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.UPS_AccountNumber, model.UPS_AccountNumber_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.UPS_ClientId, model.UPS_ClientId_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.UPS_ClientSecret, model.UPS_ClientSecret_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.FedEx_Enabled, model.FedEx_Enabled_OverrideForStore, storeScope, false);
-            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.FedEx_Key, model.FedEx_Key_OverrideForStore, storeScope, false);
-            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.FedEx_Password, model.FedEx_Password_OverrideForStore, storeScope, false);
-            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.FedEx_AccountNumber, model.FedEx_AccountNumber_OverrideForStore, storeScope, false);
-            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.FedEx_MeterNumber, model.FedEx_MeterNumber_OverrideForStore, storeScope, false);
+            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.FedEx_ClientId, model.FedEx_ClientId_OverrideForStore, storeScope, false);
+            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.FedEx_ClientSecret, model.FedEx_ClientSecret_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.CanadaPost_Enabled, model.CanadaPost_Enabled_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.CanadaPost_Api, model.CanadaPost_Api_OverrideForStore, storeScope, false);
+            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.Canpar_Enabled, model.Canpar_Enabled_OverrideForStore, storeScope, false);
+            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.Purolator_Enabled, model.Purolator_Enabled_OverrideForStore, storeScope, false);
+            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.Purolator_Key, model.Purolator_Key_OverrideForStore, storeScope, false);
+            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.Purolator_Password, model.Purolator_Password_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.AustraliaPost_Enabled, model.AustraliaPost_Enabled_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.AustraliaPost_Accountnumber, model.AustraliaPost_Accountnumber_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.RoyalMail_Enabled, model.RoyalMail_Enabled_OverrideForStore, storeScope, false);
@@ -291,6 +304,9 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Controllers
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.DHL_Enabled, model.DHL_Enabled_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.DHL_APIKey, model.DHL_APIKey_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.DHL_APISecret, model.DHL_APISecret_OverrideForStore, storeScope, false);
+            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.DHLUnified_Enabled, model.DHLUnified_Enabled_OverrideForStore, storeScope, false);
+            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.DHLUnified_APIKey, model.DHLUnified_APIKey_OverrideForStore, storeScope, false);
+            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.DHLUnified_Service, model.DHLUnified_Service_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.DPD_Enabled, model.DPD_Enabled_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.DPD_Endpoint, model.DPD_Endpoint_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.DPD_UserName, model.DPD_UserName_OverrideForStore, storeScope, false);
@@ -306,9 +322,6 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Controllers
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.Leopards_Enabled, model.Leopards_Enabled_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.Leopards_Api_Key, model.Leopards_Api_Key_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.Leopards_Api_Password, model.Leopards_Api_Password_OverrideForStore, storeScope, false);
-            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.Stallion_Enabled, model.Stallion_Enabled_OverrideForStore, storeScope, false);
-            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.Stallion_Username, model.Stallion_Username_OverrideForStore, storeScope, false);
-            await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.Stallion_Password, model.Stallion_Password_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.ChangeOrderStatusComplete, model.ChangeOrderStatusComplete_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.CheckShippingMethodFromOrder, model.CheckShippingMethodFromOrder_OverrideForStore, storeScope, false);
             await _settingService.SaveSettingOverridablePerStoreAsync(checkingDeliveryStatusSetting, x => x.NotifyCustomerAboutDeliveredParcel, model.NotifyCustomerAboutDeliveredParcel_OverrideForStore, storeScope, false);

@@ -1,6 +1,9 @@
 using MelveVo.Plugin.Misc.CheckingDeliveryStatus.Domain;
 using Microsoft.AspNetCore.Http;
+using Nop.Core.Infrastructure;
+using Nop.Services.Localization;
 using Nop.Services.Logging;
+using Nop.Web.Framework.Localization;
 using System;
 using System.Collections.Specialized;
 using System.IO;
@@ -29,6 +32,14 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Core
             _checkingDeliveryStatusSettings = checkingDeliveryStatusSettings;
             showDebugInfo = checkingDeliveryStatusSettings.showDebugInfo;
             _zendatraLogger = new ZENDATRALogger(showDebugInfo);
+        }
+
+        /// <summary>
+        /// Gets the text of a locale string resource in the working language
+        /// </summary>
+        protected LocalizedString T(string resourceKey)
+        {
+            return new LocalizedString(EngineContext.Current.Resolve<ILocalizationService>().GetResourceAsync(resourceKey).Result);
         }
 
         protected async Task LogMessageAsync(string message)

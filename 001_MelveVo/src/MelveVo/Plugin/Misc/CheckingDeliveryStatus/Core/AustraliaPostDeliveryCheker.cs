@@ -140,7 +140,8 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Core
                     await LogMessageAsync($"store.example_debug_CheckingDeliveryStatus_promptInformation|australiaPost_checker_responseContext | {trackingNumber} | {responseContent}");
                 }
 
-                JObject jsonObject = JObject.Parse(responseContent);
+                //dates are read as the text the service sent (JObject.Parse would turn them into dates, whose text the formats below never match)
+                JObject jsonObject = JsonConvert.DeserializeObject<JObject>(responseContent, new JsonSerializerSettings { DateParseHandling = DateParseHandling.None });
                 var track = jsonObject["tracking_results"][0];//seems tracking_results is always a array
 
                 if (!string.IsNullOrWhiteSpace(track["status"].Value<string>()))

@@ -77,7 +77,8 @@ public class FastwayDeliveryCheker : AbstractDeliveryCheker, IFastwayDeliveryChe
             if (showDebugInfo)
                 await LogMessageAsync($"{nameof(FastwayDeliveryCheker)}::{nameof(CheckingDeliveryStatusAsync)} trackingNumber = {trackingNumber} ответ от сервера: {content}");
 
-            var json = JObject.Parse(content);
+            //dates are read as the text the service sent (JObject.Parse would turn them into dates, whose text the format below never matches)
+            var json = Newtonsoft.Json.JsonConvert.DeserializeObject<JObject>(content, new Newtonsoft.Json.JsonSerializerSettings { DateParseHandling = Newtonsoft.Json.DateParseHandling.None });
             var results = json["Results"];
 
             // Проверяем, доставлен ли груз

@@ -10,7 +10,7 @@ public class BaseNameCompatibility : INameCompatibility
         // Entities that have tables in DB but do NOT correspond to current nopCommerce entities
         // Usually this is only needed in plugins, in most cases it should be an empty dictionary.
 
-        { typeof(CheckingDeliveryStatusState), "ZENDATRA_CheckingDeliveryStatusState" } 
+        { typeof(CheckingDeliveryStatusState), CheckingDeliveryStatusDefaults.StateTableName } 
     };
 
     public Dictionary<(Type, string), string> ColumnName => new();

@@ -18,14 +18,14 @@ public class SchemaMigration : Migration
     /// </summary>
     public override void Up()
     {
-        if (Schema.Table(nameof(CheckingDeliveryStatusState)).Exists())
+        if (Schema.Table(CheckingDeliveryStatusDefaults.StateTableName).Exists())
             return;
 
-        (Create.Table(nameof(CheckingDeliveryStatusState)) as CreateTableExpressionBuilder)
+        (Create.Table(CheckingDeliveryStatusDefaults.StateTableName) as CreateTableExpressionBuilder)
             .RetrieveTableExpressions(typeof(CheckingDeliveryStatusState));
         
         Create.Index("NK_CheckingDeliveryStatusState")
-            .OnTable(nameof(CheckingDeliveryStatusState))
+            .OnTable(CheckingDeliveryStatusDefaults.StateTableName)
             .OnColumn(nameof(CheckingDeliveryStatusState.StoreId))
             .Ascending()
             .OnColumn(nameof(CheckingDeliveryStatusState.Name))
@@ -40,7 +40,7 @@ public class SchemaMigration : Migration
     public override void Down()
     {
         //delete the entire table if exists
-        if (Schema.Table("ZENDATRA_CheckingDeliveryStatusState").Exists())
-            Delete.Table("ZENDATRA_CheckingDeliveryStatusState");
+        if (Schema.Table(CheckingDeliveryStatusDefaults.StateTableName).Exists())
+            Delete.Table(CheckingDeliveryStatusDefaults.StateTableName);
     }
 }

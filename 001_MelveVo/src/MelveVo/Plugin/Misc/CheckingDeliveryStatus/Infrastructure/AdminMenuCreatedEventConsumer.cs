@@ -60,7 +60,7 @@ public class AdminMenuCreatedEventConsumer : IConsumer<AdminMenuCreatedEvent>
         var trackingNode = new AdminMenuItem
         {
             Title      = trackingLabel,
-            Url        = "/Admin/CheckingDeliveryStatus",
+            Url        = "/Admin/CheckingDeliverySettings/Configure",
             Visible    = true,
             SystemName = CheckingDeliveryStatusDefaults.ControllerName,
             IconClass  = "fas fa-plug"

@@ -16,5 +16,6 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Services
         /// </summary>
         Task<bool> CheckingDeliveryStatusShipmentAsync(Shipment shipment, Order? order = null, CheckingDeliveryStatusSettings? checkingDeliveryStatusSettings = null);
         Task SyncAsync(); 
+        Task<bool> IsEnabledForAnyStoreAsync();
     }
 }

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using System = global::System;
 
 namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Core.DHL.API
 {

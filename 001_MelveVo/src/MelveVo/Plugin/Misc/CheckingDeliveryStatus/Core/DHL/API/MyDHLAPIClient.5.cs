@@ -2,7 +2,6 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Core.DHL.API
 {
     using System = global::System;
 
-    [global::System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.3.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class MyDHLAPIClient 
     {
         /// <summary>The API you are about to use will provide you the possibility to request a specific product through the myDHLAPI and/or MyGlobalBlue, based on piece dimensions, weight, origin, and destination. </summary>

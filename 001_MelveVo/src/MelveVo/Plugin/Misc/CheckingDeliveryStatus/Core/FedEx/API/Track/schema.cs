@@ -1,4 +1,3 @@
-using System = global::System;
 
 namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Core.FedEx.API.Track
 {

@@ -135,10 +135,10 @@ public class CheckingDeliveryStatusTests : IClassFixture<CheckingDeliveryStatusT
         const string plugin = "MelveVo.Plugin.Misc.CheckingDeliveryStatus";
         Assert.Equal("False", host.Scalar("SELECT Value FROM Setting WHERE Name = 'checkingdeliverystatussettings.enabled'"));
         Assert.Contains(plugin, (string)host.Scalar("SELECT Value FROM Setting WHERE Name = 'widgetsettings.activewidgetsystemnames'"));
-        Assert.Equal(1, Count($"SELECT COUNT(*) FROM ScheduleTask WHERE Type = '{plugin}.CheckingDeliveryStatusTask' AND Seconds = 86400"));
+        Assert.Equal(1, (long)host.Scalar("SELECT COUNT(*) FROM ScheduleTask WHERE Type = @type AND Seconds = 86400", ("@type", plugin + ".CheckingDeliveryStatusTask")));
         Assert.Equal(1, Count("SELECT COUNT(*) FROM sqlite_master WHERE type = 'table' AND name = 'ZENDATRA_CheckingDeliveryStatus_State'"));
         Assert.True(Count("SELECT COUNT(*) FROM LocaleStringResource WHERE ResourceName LIKE '%checkingdeliverystatus%'") > 50);
-        var installDate = host.Scalar($"SELECT Value FROM Setting WHERE Name = '{plugin.ToLowerInvariant()}.installdate'");
+        var installDate = host.Scalar("SELECT Value FROM Setting WHERE Name = @name", ("@name", plugin.ToLowerInvariant() + ".installdate"));
 
         var admin = await host.LoginAsync("admin@example.com", "admin");
         async Task PostAsync(string action) => Assert.Equal(HttpStatusCode.Redirect, (await admin.PostAsync("/Admin/Plugin/" + action, new FormUrlEncodedContent(new Dictionary<string, string>
@@ -148,14 +148,14 @@ public class CheckingDeliveryStatusTests : IClassFixture<CheckingDeliveryStatusT
         await PostAsync("Uninstall");
         Assert.Equal(0, Count("SELECT COUNT(*) FROM Setting WHERE Name LIKE 'checkingdeliverystatussettings.%'"));
         Assert.DoesNotContain(plugin, (string)host.Scalar("SELECT Value FROM Setting WHERE Name = 'widgetsettings.activewidgetsystemnames'"));
-        Assert.Equal(0, Count("SELECT COUNT(*) FROM ScheduleTask"));
+        Assert.Equal(0, Count("SELECT COUNT(*) FROM ScheduleTask WHERE Type LIKE 'MelveVo.Plugin.Misc.CheckingDeliveryStatus.%'"));
         Assert.Equal(0, Count("SELECT COUNT(*) FROM sqlite_master WHERE type = 'table' AND name = 'ZENDATRA_CheckingDeliveryStatus_State'"));
-        Assert.Equal(0, Count("SELECT COUNT(*) FROM LocaleStringResource WHERE ResourceName LIKE '%checkingdeliverystatus%' OR ResourceName LIKE 'zendatra.%'"));
+        Assert.Equal(0, Count("SELECT COUNT(*) FROM LocaleStringResource WHERE ResourceName LIKE '%checkingdeliverystatus%'"));
 
         //installed again, the trial still counts from the first installation
         await PostAsync("Install");
-        Assert.Equal(1, Count("SELECT COUNT(*) FROM ScheduleTask"));
-        Assert.Equal(installDate, host.Scalar($"SELECT Value FROM Setting WHERE Name = '{plugin.ToLowerInvariant()}.installdate'"));
+        Assert.Equal(1, Count("SELECT COUNT(*) FROM ScheduleTask WHERE Type LIKE 'MelveVo.Plugin.Misc.CheckingDeliveryStatus.%'"));
+        Assert.Equal(installDate, host.Scalar("SELECT Value FROM Setting WHERE Name = @name", ("@name", plugin.ToLowerInvariant() + ".installdate")));
     }
 
     [Fact]

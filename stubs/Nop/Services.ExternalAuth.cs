@@ -11,6 +11,7 @@ using Microsoft.AspNetCore.Mvc.Infrastructure;
 using Microsoft.AspNetCore.Mvc.Routing;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.DependencyInjection.Extensions;
+using Microsoft.Extensions.Options;
 using Nop.Core;
 using Nop.Core.Configuration;
 using Nop.Core.Domain.Customers;
@@ -443,7 +444,26 @@ namespace Nop.Services.Authentication.External
             builder.Services.Configure<AuthenticationOptions>(options => options.DefaultSignInScheme = NopAuthenticationDefaults.ExternalAuthenticationScheme);
             foreach (var registrar in pluginTypes.Where(t => typeof(IExternalAuthenticationRegistrar).IsAssignableFrom(t)))
                 ((IExternalAuthenticationRegistrar)Activator.CreateInstance(registrar)).Configure(builder);
+
+            //the stand-in host is served over plain http too: the correlation cookie of a remote login is secure only on https
+            foreach (var handler in builder.Services.Select(s => s.ServiceType).Where(t => t.BaseType != null).ToList())
+            {
+                for (var type = handler.BaseType; type != null; type = type.BaseType)
+                {
+                    if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(RemoteAuthenticationHandler<>))
+                    {
+                        var options = type.GetGenericArguments()[0];
+                        builder.Services.AddSingleton(typeof(IPostConfigureOptions<>).MakeGenericType(options), typeof(CorrelationCookieSameAsRequest<>).MakeGenericType(options));
+                        break;
+                    }
+                }
+            }
             return builder;
         }
+    }
+
+    public class CorrelationCookieSameAsRequest<TOptions> : IPostConfigureOptions<TOptions> where TOptions : RemoteAuthenticationOptions
+    {
+        public void PostConfigure(string name, TOptions options) => options.CorrelationCookie.SecurePolicy = CookieSecurePolicy.SameAsRequest;
     }
 }

@@ -173,7 +173,12 @@ namespace Nop.Services.Shipping
 
         public Task UpdateShipmentAsync(Shipment shipment) => _shipmentRepository.UpdateAsync(shipment);
 
-        public Task DeleteShipmentAsync(Shipment shipment) => _shipmentRepository.DeleteAsync(shipment);
+        /// <summary>Deletes the shipment with its items, as the database's cascade does</summary>
+        public async Task DeleteShipmentAsync(Shipment shipment)
+        {
+            await _shipmentItemRepository.DeleteAsync(i => i.ShipmentId == shipment.Id);
+            await _shipmentRepository.DeleteAsync(shipment);
+        }
 
         public Task InsertShipmentItemAsync(ShipmentItem shipmentItem) => _shipmentItemRepository.InsertAsync(shipmentItem);
 

@@ -21,7 +21,7 @@ namespace MelveVo.Plugin.Misc.StampsConnector
         }
         public static string SystemName3
         {
-            get { return "MelveVo.Misc.StampsConnector.Reg"; }
+            get { return "StampsSettings.SerialNumber"; }
         }
         public static string Folder
         {

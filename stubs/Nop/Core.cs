@@ -45,7 +45,6 @@ namespace Nop.Core
     {
         public const string ApplicationJson = "application/json";
         public const string ApplicationXml = "application/xml";
-        public const string ApplicationPdf = "application/pdf";
         public const string TextPlain = "text/plain";
     }
 
@@ -94,8 +93,6 @@ namespace Nop.Core.Caching
     {
         CacheKey PrepareKeyForDefaultCache(CacheKey cacheKey, params object[] cacheKeyParameters);
         Task<T> GetAsync<T>(CacheKey key, Func<T> acquire);
-        Task<T> GetAsync<T>(CacheKey key, Func<Task<T>> acquire);
-        Task ClearAsync();
     }
 
     public class MemoryCacheManager : IStaticCacheManager
@@ -110,21 +107,6 @@ namespace Nop.Core.Caching
         public Task<T> GetAsync<T>(CacheKey key, Func<T> acquire)
         {
             return Task.FromResult((T)_items.GetOrAdd(key.Key, _ => acquire()));
-        }
-
-        public async Task<T> GetAsync<T>(CacheKey key, Func<Task<T>> acquire)
-        {
-            if (_items.TryGetValue(key.Key, out var value))
-                return (T)value;
-            var result = await acquire();
-            _items[key.Key] = result;
-            return result;
-        }
-
-        public Task ClearAsync()
-        {
-            _items.Clear();
-            return Task.CompletedTask;
         }
     }
 }

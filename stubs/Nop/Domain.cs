@@ -154,8 +154,7 @@ namespace Nop.Core.Domain.Media
 
     public enum PictureType
     {
-        Entity,
-        Avatar
+        Entity
     }
 }
 

@@ -194,7 +194,6 @@ namespace Nop.Services.Logging
 {
     public interface ILogger
     {
-        Task InformationAsync(string message, Exception exception = null);
         Task WarningAsync(string message, Exception exception = null);
         Task ErrorAsync(string message, Exception exception = null);
     }
@@ -211,8 +210,6 @@ namespace Nop.Services.Logging
 
         private Task InsertAsync(string level, string message, Exception exception) =>
             _logRepository.InsertAsync(new Log { LogLevel = level, ShortMessage = message, FullMessage = exception?.ToString() ?? string.Empty, CreatedOnUtc = DateTime.UtcNow });
-
-        public Task InformationAsync(string message, Exception exception = null) => InsertAsync("Information", message, exception);
 
         public Task WarningAsync(string message, Exception exception = null) => InsertAsync("Warning", message, exception);
 
@@ -380,8 +377,7 @@ namespace Nop.Services.Messages
     public enum NotifyType
     {
         Success,
-        Error,
-        Warning
+        Error
     }
 
     public class NotifyData
@@ -394,7 +390,6 @@ namespace Nop.Services.Messages
     public interface INotificationService
     {
         void SuccessNotification(string message, bool persistForTheNextRequest = true, bool encode = true);
-        void WarningNotification(string message, bool persistForTheNextRequest = true, bool encode = true);
         void ErrorNotification(string message, bool persistForTheNextRequest = true, bool encode = true);
         IList<NotifyData> TakeNotifications();
     }
@@ -434,8 +429,6 @@ namespace Nop.Services.Messages
         }
 
         public void SuccessNotification(string message, bool persistForTheNextRequest = true, bool encode = true) => Prepare(NotifyType.Success, message, persistForTheNextRequest, encode);
-
-        public void WarningNotification(string message, bool persistForTheNextRequest = true, bool encode = true) => Prepare(NotifyType.Warning, message, persistForTheNextRequest, encode);
 
         public void ErrorNotification(string message, bool persistForTheNextRequest = true, bool encode = true) => Prepare(NotifyType.Error, message, persistForTheNextRequest, encode);
 

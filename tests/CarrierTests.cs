@@ -14,22 +14,7 @@ namespace MelveVo.Tests;
 /// </summary>
 public class CarrierTests : IClassFixture<CarrierTests.Servers>
 {
-    public class Servers : IDisposable
-    {
-        public RemoteProcess Remote { get; } = new(Data);
-        public HostProcess Host { get; }
-
-        public Servers()
-        {
-            Host = new HostProcess(EditSeed, Remote);
-        }
-
-        public void Dispose()
-        {
-            Host.Dispose();
-            Remote.Dispose();
-        }
-    }
+    public class Servers() : HostWithRemote(Data, EditSeed);
 
     private const string Delivered = "2026-11-20T15:45:00", InTransit = "2026-11-19T08:10:00";
 

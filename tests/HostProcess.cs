@@ -244,3 +244,22 @@ public sealed class RemoteProcess : IDisposable
         }
     }
 }
+
+/// <summary>stubs/Remote with a data file of the test's own, and the host beside it with a seed the test edits</summary>
+public abstract class HostWithRemote : IDisposable
+{
+    protected HostWithRemote(string remoteData, Func<string, string> editSeed)
+    {
+        Remote = new RemoteProcess(remoteData);
+        Host = new HostProcess(editSeed, Remote);
+    }
+
+    public RemoteProcess Remote { get; }
+    public HostProcess Host { get; }
+
+    public void Dispose()
+    {
+        Host.Dispose();
+        Remote.Dispose();
+    }
+}

@@ -17,22 +17,7 @@ namespace MelveVo.Tests;
 /// </summary>
 public class StampsConnectorTests : IClassFixture<StampsConnectorTests.Servers>
 {
-    public class Servers : IDisposable
-    {
-        public RemoteProcess Remote { get; } = new(Data);
-        public HostProcess Host { get; }
-
-        public Servers()
-        {
-            Host = new HostProcess(EditSeed, Remote);
-        }
-
-        public void Dispose()
-        {
-            Host.Dispose();
-            Remote.Dispose();
-        }
-    }
+    public class Servers() : HostWithRemote(Data, EditSeed);
 
     private const string Plugin = "MelveVo.Misc.StampsConnector", User = "stamps-user", Delivered4003 = "9400111899223100000017", Delivered4108 = "9400111899223100000024";
 

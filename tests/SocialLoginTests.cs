@@ -69,7 +69,7 @@ public class SocialLoginTests : IClassFixture<SocialLoginFixture>
     {
         var admin = await Host.LoginAsync("admin@example.com", "admin");
         var page = await admin.GetStringAsync("/Admin/SocialExternalAuth/Configure");
-        var fields = new Dictionary<string, string> { ["IsActive"] = "true", ["__RequestVerificationToken"] = HostProcess.AntiforgeryToken(page) };
+        var fields = new Dictionary<string, string> { ["IsActive"] = "true", ["Facebook_Avatar"] = "true", ["__RequestVerificationToken"] = HostProcess.AntiforgeryToken(page) };
         foreach (var scheme in schemes)
         {
             var (field, account) = SocialLoginFixture.Providers[scheme];
@@ -94,7 +94,9 @@ public class SocialLoginTests : IClassFixture<SocialLoginFixture>
     /// <summary>The browser's way: the store's button, the provider's sign-in form, back to the store; the last answer of the store</summary>
     private async Task<HttpResponseMessage> SignInAsync(HttpClient browser, string scheme, string login, string action = "allow")
     {
-        var toProvider = Location(await browser.GetAsync($"/SocialExternalAuth/Login?provider={scheme}&returnUrl=%2Fcart"));
+        var started = await browser.GetAsync($"/SocialExternalAuth/Login?provider={scheme}&returnUrl=%2Fcart");
+        Assert.All(started.Headers.GetValues("Set-Cookie").Where(c => c.StartsWith(".AspNetCore.Correlation")), c => Assert.Contains("samesite=lax", c));
+        var toProvider = Location(started);
         var form = await browser.GetStringAsync(toProvider);
         var fields = HiddenFields(form);
         fields["login"] = login;
@@ -181,6 +183,7 @@ public class SocialLoginTests : IClassFixture<SocialLoginFixture>
     public async Task Existing_customer_with_the_email_is_signed_in_only_when_association_by_email_is_on(bool associate)
     {
         await ConfigureAsync(["google"]);
+        Scalar("UPDATE Customer SET Deleted = 1 WHERE Email = 'jane@example.com'");
         Scalar("UPDATE Setting SET Value = $value WHERE Name = 'socialexternalauthsettings.associateexternalaccountwithuserbyemail'", ("$value", associate ? "True" : "False"));
         var browser = Host.NewClient();
         var done = Location(await SignInAsync(browser, "google", "jane"));
@@ -199,7 +202,7 @@ public class SocialLoginTests : IClassFixture<SocialLoginFixture>
     [Fact]
     public async Task Google_sign_in_credential_signs_the_customer_in_and_one_without_email_is_refused()
     {
-        await ConfigureAsync([]);
+        await ConfigureAsync(["facebook"]);
         var browser = Host.NewClient();
         var signedIn = await browser.PostAsync("/CCA3A0CE-CA1A-4F8F-B263-E5E54DDDB7B4", new FormUrlEncodedContent(new Dictionary<string, string>
         {
@@ -208,6 +211,7 @@ public class SocialLoginTests : IClassFixture<SocialLoginFixture>
         Assert.Equal("/cart", Location(signedIn));
         var customer = (long)Scalar("SELECT Id FROM Customer WHERE Email = 'gsi@users.example'");
         Assert.Equal("Gina", Attribute(customer, "FirstName"));
+        Assert.Null(Attribute(customer, "AvatarPictureId"));
         Assert.Contains("gsi@users.example</span>", await browser.GetStringAsync("/"));
 
         var other = Host.NewClient();
@@ -279,6 +283,8 @@ public class SocialLoginTests : IClassFixture<SocialLoginFixture>
         var customer = LastRecordCustomer();
         Assert.Equal(email, Scalar("SELECT Email FROM Customer WHERE Id = $id", ("$id", customer)) as string);
         Assert.Equal(firstName, Attribute(customer, "FirstName"));
+        if (scheme == "facebook")
+            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM Picture WHERE Id = $id", ("$id", Attribute(customer, "AvatarPictureId"))));
     }
 }
 

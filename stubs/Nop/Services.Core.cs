@@ -315,7 +315,7 @@ namespace Nop.Services.Customers
             if (string.IsNullOrWhiteSpace(email))
                 return null;
             email = email.Trim().ToLowerInvariant();
-            return await _customerRepository.Table.FirstOrDefaultAsync(c => !c.Deleted && c.Email.ToLower() == email);
+            return await _customerRepository.Table.FirstOrDefaultAsync(c => c.Email.ToLower() == email);
         }
 
         public Task<Customer> GetCustomerByGuidAsync(Guid customerGuid) => _customerRepository.Table.FirstOrDefaultAsync(c => c.CustomerGuid == customerGuid);

@@ -445,7 +445,8 @@ namespace Nop.Services.Authentication.External
             foreach (var registrar in pluginTypes.Where(t => typeof(IExternalAuthenticationRegistrar).IsAssignableFrom(t)))
                 ((IExternalAuthenticationRegistrar)Activator.CreateInstance(registrar)).Configure(builder);
 
-            //the stand-in host is served over plain http too: the correlation cookie of a remote login is secure only on https
+            //the stand-in host is served over plain http too: the correlation cookie of a remote login is secure only on https,
+            //and Lax (a browser drops a SameSite=None cookie that isn't secure; the provider comes back by a top-level GET)
             foreach (var handler in builder.Services.Select(s => s.ServiceType).Where(t => t.BaseType != null).ToList())
             {
                 for (var type = handler.BaseType; type != null; type = type.BaseType)
@@ -464,6 +465,10 @@ namespace Nop.Services.Authentication.External
 
     public class CorrelationCookieSameAsRequest<TOptions> : IPostConfigureOptions<TOptions> where TOptions : RemoteAuthenticationOptions
     {
-        public void PostConfigure(string name, TOptions options) => options.CorrelationCookie.SecurePolicy = CookieSecurePolicy.SameAsRequest;
+        public void PostConfigure(string name, TOptions options)
+        {
+            options.CorrelationCookie.SecurePolicy = CookieSecurePolicy.SameAsRequest;
+            options.CorrelationCookie.SameSite = SameSiteMode.Lax;
+        }
     }
 }

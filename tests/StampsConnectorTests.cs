@@ -40,7 +40,8 @@ public class StampsConnectorTests : IClassFixture<StampsConnectorTests.Servers>
     [
         (4101, "US-Priority Mail", 20, 30, 20, null), (4102, "US-Priority Mail", 20, 30, 20, null), (4103, "US-Priority Mail", 20, 30, 20, null),
         (4104, "Next Day Air", 20, 30, 20, null), (4105, "US-Priority Mail", 20, 10, 20, null), (4106, "US-Priority Mail", 10, 30, 20, null),
-        (4107, "US-Priority Mail", 20, 30, 30, null), (4108, "US-Priority Mail", 20, 35, 30, Delivered4108)
+        (4107, "US-Priority Mail", 20, 30, 30, null), (4108, "US-Priority Mail", 20, 35, 30, Delivered4108),
+        (4109, "US-Priority Mail (with Delivery Confirmation)", 20, 30, 20, null)
     ];
 
     private static string EditSeed(string seed)
@@ -108,6 +109,8 @@ public class StampsConnectorTests : IClassFixture<StampsConnectorTests.Servers>
     }
 
     private static string PdfText(byte[] pdf) => Encoding.Latin1.GetString(pdf);
+
+    private static decimal Postage(string label) => decimal.Parse(Regex.Match(label, @"Postage ([\d.]+)").Groups[1].Value, CultureInfo.InvariantCulture);
 
     private async Task<HttpResponseMessage> GenerateLabelAsync(HttpClient admin, int orderId) =>
         await admin.PostAsync("/Admin/StampsAdmin/GenerateShippingLabel", new FormUrlEncodedContent(new Dictionary<string, string> { ["orderId"] = orderId.ToString() }));
@@ -260,6 +263,9 @@ public class StampsConnectorTests : IClassFixture<StampsConnectorTests.Servers>
         Assert.Equal(30L, Scalar("SELECT ShippingStatus FROM [Order] WHERE Id = @id", 4101));
         Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM ShipmentItem WHERE ShipmentId = (SELECT Id FROM Shipment WHERE OrderId = @id)", 4101));
         Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM OrderNote WHERE OrderId = @id AND Note = 'Generate Shipping Label success.'", 4101));
+        var withConfirmation = PdfText(await (await GenerateLabelAsync(admin, 4109)).Content.ReadAsByteArrayAsync());
+        Assert.Contains("USPS US-PM", withConfirmation);
+        Assert.Equal(Postage(PdfText(label)) + 0.90m, Postage(withConfirmation));
 
         var shipmentId = (long)Scalar("SELECT Id FROM Shipment WHERE OrderId = @id", 4101);
         Assert.Contains("RePrintShippingLabel", await admin.GetStringAsync($"/Admin/Order/ShipmentDetails/{shipmentId}"));
@@ -323,8 +329,7 @@ public class StampsConnectorTests : IClassFixture<StampsConnectorTests.Servers>
 
         var label = PdfText(await (await GenerateLabelAsync(admin, 4104)).Content.ReadAsByteArrayAsync());
         Assert.Contains("USPS US-XM", label);
-        var postage = decimal.Parse(Regex.Match(label, @"Postage ([\d.]+)").Groups[1].Value, CultureInfo.InvariantCulture);
-        Assert.Equal(balance - postage, await BalanceAsync(admin));
+        Assert.Equal(balance - Postage(label), await BalanceAsync(admin));
     }
 
     [Theory]

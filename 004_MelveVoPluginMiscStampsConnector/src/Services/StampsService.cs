@@ -241,7 +241,7 @@ namespace MelveVo.Plugin.Misc.StampsConnector.Services
                 if (shipmentMethod.Contains("Delivery Confirmation"))
                 {
                     hasDeliveryConfirmation = true;
-                    shipmentMethod = shipmentMethod.Replace("Delivery Confirmation", "").Trim();
+                    shipmentMethod = shipmentMethod.Replace("(with Delivery Confirmation)", "").Trim();
                 }
                 foreach (var item in StampsServiceTypes.ServiceTypes)
                 {

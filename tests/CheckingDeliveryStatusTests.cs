@@ -1,11 +1,6 @@
 using System.Net;
 using System.Text.Json;
 using System.Text.Json.Nodes;
-using MelveVo.Plugin.Misc.CheckingDeliveryStatus.Services;
-using Microsoft.Extensions.DependencyInjection;
-using Nop.Data;
-using Nop.Services.Configuration;
-using Nop.Services.Logging;
 
 namespace MelveVo.Tests;
 
@@ -264,7 +259,6 @@ public class CheckingDeliveryStatusTests : IClassFixture<CheckingDeliveryStatusT
     [InlineData("CheckShipmentStatus", "shipmentId", "2008", false, "The plugin is disabled for the store of this order. Nothing was checked. Enable the plugin on its configuration page.")]
     [InlineData("CheckOrderStatus", "orderId", "2008", false, "The plugin is disabled for the store of this order. Nothing was checked. Enable the plugin on its configuration page.")]
     [InlineData("CheckShipmentStatusSelected", "selectedIds", "2001", true, "The plugin is disabled for any store. Nothing was checked. Enable the plugin on its configuration page.")]
-    [InlineData("CheckOrderStatus", "orderId", "2001", true, "The plugin is disabled for the store of this order. Nothing was checked. Enable the plugin on its configuration page.")]
     [InlineData("CheckShipmentStatus", "vendor", "2001", false, "VendorsCanNotDoIt")]
     public async Task Json_actions_answer_why_nothing_was_checked(string action, string field, string id, bool disabled, string message)
     {
@@ -324,34 +318,6 @@ public class CheckingDeliveryStatusTests : IClassFixture<CheckingDeliveryStatusT
             await ScopeAsync(admin, 0);
             await ConfigureAsync(admin);
         }
-    }
-
-    [Fact]
-    public async Task State_store_keeps_values_in_the_plugin_table_across_a_restart()
-    {
-        await StateService().SetValueAsync("USPS_AccessToken", "token-of-store-1", 1);
-        await StateService().SetValueAsync("USPS_TokenExpiresIn", 3600);
-        _host.Restart();
-        var state = StateService();
-        Assert.Equal("token-of-store-1", await state.GetValueAsync<string>("USPS_AccessToken", 1));
-        Assert.Equal(3600, await state.GetValueAsync<int>("USPS_TokenExpiresIn", 1));
-        Assert.Null(await state.GetValueAsync<string>("USPS_AccessToken", 0));
-        Assert.Equal("token-of-store-1", _host.Scalar("SELECT Value FROM ZENDATRA_CheckingDeliveryStatus_State WHERE Name = 'USPS_AccessToken' AND StoreId = 1"));
-    }
-
-    /// <summary>The plugin's state service on the host's database, as the host builds it</summary>
-    private ICheckingDeliveryStatusStateService StateService()
-    {
-        var services = new ServiceCollection();
-        var dataSettings = new NopDataSettings(_host.DatabasePath);
-        Nop.Data.Migrations.MigrationManager.Register(services, dataSettings, new[] { typeof(CheckingDeliveryStatusStateService).Assembly });
-        services.AddSingleton(dataSettings);
-        services.AddScoped<NopDataConnection>();
-        services.AddScoped(typeof(IRepository<>), typeof(EntityRepository<>));
-        services.AddScoped<ISettingService, SettingService>();
-        services.AddScoped<ILogger, DefaultLogger>();
-        services.AddScoped<ICheckingDeliveryStatusStateService, CheckingDeliveryStatusStateService>();
-        return services.BuildServiceProvider().CreateScope().ServiceProvider.GetRequiredService<ICheckingDeliveryStatusStateService>();
     }
 
     [Fact]

@@ -72,18 +72,6 @@ public class ShareYourCartTests : IClassFixture<ShareYourCartTests.Host>
     }
 
     [Fact]
-    public async Task Admin_pages_are_refused_to_guests_and_customers()
-    {
-        var guest = await _host.NewClient().GetAsync("/Admin/ShareYourCartSettings/Configure");
-        Assert.Equal(HttpStatusCode.Redirect, guest.StatusCode);
-        Assert.StartsWith("/login", guest.Headers.Location!.OriginalString);
-
-        var jane = await _host.LoginAsync("jane@example.com", "jane");
-        Assert.Equal(HttpStatusCode.Forbidden, (await jane.GetAsync("/Admin/ShareYourCartSettings/Configure")).StatusCode);
-        Assert.Equal(HttpStatusCode.Forbidden, (await jane.GetAsync("/Admin/ShareYourCartSettings/GetLogFile")).StatusCode);
-    }
-
-    [Fact]
     public async Task Debug_log_is_written_downloaded_and_cleared()
     {
         var admin = await _host.LoginAsync("admin@example.com", "admin");

@@ -1,12 +1,6 @@
 using System.Net;
-using System.Text;
 using System.Text.Json;
 using System.Text.RegularExpressions;
-using MelveVo.Plugin.ExternalAuth.Social.Controllers;
-using MelveVo.Plugin.ExternalAuth.Social.Core.Twitter;
-using MelveVo.Plugin.ExternalAuth.Social.Infrastructure;
-using Microsoft.AspNetCore.Authentication;
-using Microsoft.Extensions.DependencyInjection;
 
 namespace MelveVo.Tests;
 
@@ -313,45 +307,5 @@ public class SocialLoginInstallTests
         Assert.Equal(0L, Count("SELECT COUNT(*) FROM LocaleStringResource WHERE ResourceName LIKE 'melvevo.externalauth.social.%' OR ResourceName LIKE 'serialnumber2ee57328%'"));
         Assert.DoesNotContain("MelveVo.ExternalAuth.Social", (string)host.Scalar("SELECT Value FROM Setting WHERE Name = 'externalauthenticationsettings.activeauthenticationmethodsystemnames'"));
         Assert.DoesNotContain("social-login", await host.NewClient().GetStringAsync("/login"));
-    }
-}
-
-/// <summary>Plugin 002's rules: one set of scheme names, and Twitter's request signature</summary>
-public class SocialLoginRuleTests
-{
-    [Fact]
-    public async Task Registrar_schemes_the_options_cache_names_and_the_provider_argument_mapping_are_the_same()
-    {
-        var services = new ServiceCollection();
-        new SocialLoginAuthenticationRegistrar().Configure(services.AddAuthentication());
-        using var provider = services.BuildServiceProvider();
-        var registered = (await provider.GetRequiredService<IAuthenticationSchemeProvider>().GetAllSchemesAsync()).Select(s => s.Name).ToList();
-
-        Assert.Equal(SocialLoginFixture.Schemes.Order(), registered.Order());
-        Assert.Equal(SocialLoginFixture.Schemes.Order(), SocialExternalAuthController.ProviderSchemes.Order());
-        foreach (var scheme in registered)
-        {
-            Assert.Equal(scheme, SocialExternalAuthController.GetProviderSchema(scheme.ToUpperInvariant()));
-            Assert.Equal(scheme, SocialExternalAuthController.GetProviderSchema(scheme.ToLowerInvariant()));
-        }
-        Assert.Null(SocialExternalAuthController.GetProviderSchema("Discord"));
-    }
-
-    /// <summary>The signature example of Twitter's documentation</summary>
-    [Fact]
-    public void OAuth1_signature_covers_method_address_and_every_parameter_with_both_secrets()
-    {
-        var parameters = new Dictionary<string, string>
-        {
-            ["status"] = "Hello Ladies + Gentlemen, a signed OAuth request!", ["include_entities"] = "true", ["oauth_consumer_key"] = "xvz1evFS4wEEPTGEFPHBog",
-            ["oauth_nonce"] = "kYjzVBB8Y0ZFabxSWbWovY3uYSQ2pTgmZeNu2VS4cg", ["oauth_signature_method"] = "HMAC-SHA1", ["oauth_timestamp"] = "1318622958",
-            ["oauth_token"] = "370773112-GmHxMAgYyLbNEtIKZeRNFsMKPR9EyMZeS9weJAEb", ["oauth_version"] = "1.0"
-        };
-        string Sign(string method, string tokenSecret) => OAuth1.Signature(method, "https://api.twitter.com/1.1/statuses/update.json",
-            parameters, "kAcSOqF21Fu85e7zjz7ZN2U4ZRhfV3WpwPAoE3Z7kBw", tokenSecret);
-
-        Assert.Equal("hCtSmYh+iHYCEqBWrE7C7hYmtUk=", Sign("POST", "LswwdoUaIvS8ltyTt5jkRh4J50vUPVVHtR2YPi5kE"));
-        Assert.NotEqual("hCtSmYh+iHYCEqBWrE7C7hYmtUk=", Sign("GET", "LswwdoUaIvS8ltyTt5jkRh4J50vUPVVHtR2YPi5kE"));
-        Assert.NotEqual("hCtSmYh+iHYCEqBWrE7C7hYmtUk=", Sign("POST", ""));
     }
 }

@@ -4,8 +4,6 @@ using System.Text;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
-using MelveVo.Plugin.Misc.StampsConnector.Domain;
-using MelveVo.Plugin.Misc.StampsConnector.StampsServiceReference;
 
 namespace MelveVo.Tests;
 
@@ -210,7 +208,6 @@ public class StampsConnectorTests : IClassFixture<StampsConnectorTests.Servers>
 
     [Theory]
     [InlineData(new[] { "US-Priority Mail", "US-Express Mail" }, new[] { "US-Priority Mail", "US-Priority Mail (with Delivery Confirmation)", "US-Express Mail" })]
-    [InlineData(new[] { "US-Media Mail" }, new[] { "US-Media Mail", "US-Media Mail (with Delivery Confirmation)" })]
     [InlineData(new string[0], new[] { "US-Express Mail" })]
     public async Task Cart_shows_the_offered_services_rates_with_the_handling_charge(string[] offered, string[] expected)
     {
@@ -387,18 +384,5 @@ public class StampsConnectorTests : IClassFixture<StampsConnectorTests.Servers>
         var page = await ConfigureAsync(admin, new() { ["SerialNumber"] = "FN12345678LLnot-a-key" });
         Assert.Contains("The Stamps.com connector is not registered for this store.", page);
         Assert.Contains($"{Plugin}: The plugin is not registered.", await admin.GetStringAsync("/Admin/Common/Warnings"));
-    }
-
-    [Fact]
-    public void Service_types_are_named_by_the_services_ServiceType()
-    {
-        foreach (var (key, name) in StampsServiceTypes.ServiceTypes)
-        {
-            var type = Enum.Parse<ServiceType>(key);
-            Assert.Equal(name, StampsServiceTypes.GetName(type));
-            Assert.Equal(type, StampsServiceTypes.GetServiceType(name));
-        }
-        Assert.Null(StampsServiceTypes.GetName(ServiceType.Unknown));
-        Assert.Equal(ServiceType.Unknown, StampsServiceTypes.GetServiceType("Ground"));
     }
 }

@@ -53,11 +53,3 @@ public interface IFastwayDeliveryCheker : IDeliveryCheker
 public interface ILeopardsDeliveryCheker : IDeliveryCheker
 {
 }
-
-public interface IStartrackDeliveryCheker : IDeliveryCheker
-{
-}
-
-public interface IStallionDeliveryCheker : IDeliveryCheker
-{
-}

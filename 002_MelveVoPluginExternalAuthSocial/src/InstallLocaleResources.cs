@@ -80,11 +80,7 @@ namespace MelveVo.Plugin.ExternalAuth.Social
             await localizationService.AddOrUpdateLocaleResourceAsync(GetResources());
         }
 
-        public static async Task UpdateAsync()
-        {
-            var localizationService = EngineContext.Current.Resolve<ILocalizationService>();
-            await localizationService.AddOrUpdateLocaleResourceAsync(GetResources());
-        }
+        public static Task UpdateAsync() => InstallAsync();
 
         /// <summary>
         /// Removes the resources under the prefix, and the plugin's resources named otherwise

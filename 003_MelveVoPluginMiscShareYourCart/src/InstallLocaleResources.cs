@@ -71,11 +71,7 @@ namespace MelveVo.Plugin.Misc.ShareYourCart
             await localizationService.AddOrUpdateLocaleResourceAsync(GetResources());
         }
 
-        public static async Task UpdateAsync()
-        {
-            var localizationService = EngineContext.Current.Resolve<ILocalizationService>();
-            await localizationService.AddOrUpdateLocaleResourceAsync(GetResources());
-        }
+        public static Task UpdateAsync() => InstallAsync();
 
         public static async Task UnInstallAsync(string prefix)
         {

@@ -89,6 +89,23 @@ public class CheckingDeliveryStatusTests : IClassFixture<CheckingDeliveryStatusT
     private static async Task ScopeAsync(HttpClient admin, int storeId) =>
         Assert.Equal(HttpStatusCode.Redirect, (await admin.GetAsync($"/Admin/Setting/ChangeStoreScopeConfiguration?storeid={storeId}")).StatusCode);
 
+    /// <summary>Disables the plugin for store 2 alone, then returns to the scope of all stores</summary>
+    private static async Task DisableForStoreTwoAsync(HttpClient admin)
+    {
+        await ScopeAsync(admin, 2);
+        await ConfigureAsync(admin, new() { ["Enabled"] = "false", ["Enabled_OverrideForStore"] = "true" });
+        await ScopeAsync(admin, 0);
+    }
+
+    /// <summary>Saves the default settings for store 2 and for all stores</summary>
+    private static async Task ResetStoresAsync(HttpClient admin)
+    {
+        await ScopeAsync(admin, 2);
+        await ConfigureAsync(admin);
+        await ScopeAsync(admin, 0);
+        await ConfigureAsync(admin);
+    }
+
     internal static async Task<JsonElement> CheckAsync(HttpClient admin, string action, string field, string value)
     {
         var response = await admin.PostAsync("/Admin/CheckingDeliveryStatus/" + action, new FormUrlEncodedContent(new Dictionary<string, string> { [field] = value }));
@@ -266,19 +283,14 @@ public class CheckingDeliveryStatusTests : IClassFixture<CheckingDeliveryStatusT
         await ConfigureAsync(admin, new() { ["Enabled"] = disabled ? "false" : "true" });
         try
         {
-            await ScopeAsync(admin, 2);
-            await ConfigureAsync(admin, new() { ["Enabled"] = "false", ["Enabled_OverrideForStore"] = "true" });
-            await ScopeAsync(admin, 0);
+            await DisableForStoreTwoAsync(admin);
             var client = field == "vendor" ? await _host.LoginAsync("vendoradmin@example.com", "vendoradmin") : admin;
             var answer = await CheckAsync(client, action, field == "vendor" ? "shipmentId" : field, id);
             Assert.Equal(message, answer.GetProperty("message").GetString());
         }
         finally
         {
-            await ScopeAsync(admin, 2);
-            await ConfigureAsync(admin);
-            await ScopeAsync(admin, 0);
-            await ConfigureAsync(admin);
+            await ResetStoresAsync(admin);
         }
     }
 
@@ -288,9 +300,7 @@ public class CheckingDeliveryStatusTests : IClassFixture<CheckingDeliveryStatusT
         var admin = await _host.LoginAsync("admin@example.com", "admin");
         try
         {
-            await ScopeAsync(admin, 2);
-            await ConfigureAsync(admin, new() { ["Enabled"] = "false", ["Enabled_OverrideForStore"] = "true" });
-            await ScopeAsync(admin, 0);
+            await DisableForStoreTwoAsync(admin);
             await ConfigureAsync(admin);
             var log = await LoggedAsync(admin, () => RunTaskAsync(_host, admin));
             //eligible: handed to the shipment check and to the enabled checker
@@ -313,10 +323,7 @@ public class CheckingDeliveryStatusTests : IClassFixture<CheckingDeliveryStatusT
         }
         finally
         {
-            await ScopeAsync(admin, 2);
-            await ConfigureAsync(admin);
-            await ScopeAsync(admin, 0);
-            await ConfigureAsync(admin);
+            await ResetStoresAsync(admin);
         }
     }
 

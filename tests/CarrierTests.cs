@@ -14,7 +14,8 @@ namespace MelveVo.Tests;
 /// </summary>
 public class CarrierTests : IClassFixture<CarrierTests.Servers>
 {
-    public class Servers() : HostWithRemote(Data, EditSeed);
+    //the host runs under a French-Canadian culture, as a Canadian shop's server may: the carriers' dates don't depend on it
+    public class Servers() : HostWithRemote(Data, EditSeed, [("LANG", "fr_CA.UTF-8")]);
 
     private const string Delivered = "2026-11-20T15:45:00", InTransit = "2026-11-19T08:10:00";
 

@@ -15,9 +15,11 @@ public sealed class HostProcess : IDisposable
 
     /// <param name="editSeed">changes the sample seed before the host loads it</param>
     /// <param name="remote">stubs/Remote standing in for the outside servers: the host's outside calls go to its proxy</param>
-    public HostProcess(Func<string, string> editSeed = null, RemoteProcess remote = null)
+    /// <param name="environment">more of the host process's environment</param>
+    public HostProcess(Func<string, string> editSeed = null, RemoteProcess remote = null, (string Name, string Value)[] environment = null)
     {
         Remote = remote;
+        _environment = environment ?? [];
         _folder = Directory.CreateTempSubdirectory("melvevo-host-").FullName;
         var hostFolder = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "..", "..", "..", "..", "stubs", "Host", "bin",
             new DirectoryInfo(AppContext.BaseDirectory.TrimEnd('/')).Parent!.Name, "net10.0"));
@@ -33,6 +35,7 @@ public sealed class HostProcess : IDisposable
     }
 
     private readonly string _hostFolder;
+    private readonly (string Name, string Value)[] _environment;
     private Process _process;
 
     /// <summary>Stops the host and starts it again on the same database</summary>
@@ -57,6 +60,8 @@ public sealed class HostProcess : IDisposable
             foreach (var (name, value) in Remote.Environment)
                 start.Environment[name] = value;
         }
+        foreach (var (name, value) in _environment)
+            start.Environment[name] = value;
         _process = Process.Start(start)!;
         _process.OutputDataReceived += (_, e) => Output.Add(e.Data);
         _process.ErrorDataReceived += (_, e) => Output.Add(e.Data);
@@ -248,10 +253,10 @@ public sealed class RemoteProcess : IDisposable
 /// <summary>stubs/Remote with a data file of the test's own, and the host beside it with a seed the test edits</summary>
 public abstract class HostWithRemote : IDisposable
 {
-    protected HostWithRemote(string remoteData, Func<string, string> editSeed)
+    protected HostWithRemote(string remoteData, Func<string, string> editSeed, (string Name, string Value)[] environment = null)
     {
         Remote = new RemoteProcess(remoteData);
-        Host = new HostProcess(editSeed, Remote);
+        Host = new HostProcess(editSeed, Remote, environment);
     }
 
     public RemoteProcess Remote { get; }

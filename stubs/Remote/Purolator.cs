@@ -15,6 +15,8 @@ public class Purolator(RemoteData data) : IRemoteService
     {
         routes.MapPost("/EWS/V1/Tracking/TrackingService.asmx", async (HttpRequest request) =>
         {
+            if (request.ContentType?.StartsWith("application/soap+xml") != true)
+                return Results.Content("Unsupported media type: a SOAP 1.2 request is application/soap+xml", "text/plain", statusCode: 415);
             var (key, password) = Tokens.Basic(request);
             if (data.Account("Purolator", key, password ?? "") == null)
                 return Results.Content("Unauthorized: the key or password is not valid", "text/plain", statusCode: 401);

@@ -179,7 +179,7 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Components
             else if (controllerInfo.Equals("Order", StringComparison.InvariantCultureIgnoreCase)
                 && actionInfo.Equals("Print", StringComparison.InvariantCultureIgnoreCase))
             {
-                orderId = GetRouteDataValue("shipmentId"); // Gets current order ID from route data
+                orderId = GetRouteDataValue("orderId"); // Gets current order ID from route data
                 if (orderId == 0) // If order ID is EMPTY
                     return Content(""); // Empty content
 

@@ -113,7 +113,7 @@ public class AustraliaPostDeliveryCheker : AbstractDeliveryCheker, IAustraliaPos
             req.CachePolicy = noCachePolicy;
 
             var content = "";
-            if (trackingNumber.StartsWith("7", StringComparison.InvariantCultureIgnoreCase))
+            if (trackingNumber.StartsWith("zam7", StringComparison.InvariantCultureIgnoreCase))
             {
                 content = GetTestResponse(trackingNumber);
             }

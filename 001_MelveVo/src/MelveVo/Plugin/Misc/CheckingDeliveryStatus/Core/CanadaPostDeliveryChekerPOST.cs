@@ -116,7 +116,7 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Core
                         var formats = new[] { "dd/MM/yyyy h:mm tt" };
                         debugInfo.AppendLine($"CreateDate: {eventTracking.eventdate + " " + eventTracking.eventtime}");
                         if (DateTime.TryParseExact(eventTracking.eventdate + " " + eventTracking.eventtime, formats,
-                            null, DateTimeStyles.None, out var createdDateAsDateTime))
+                            CultureInfo.InvariantCulture, DateTimeStyles.None, out var createdDateAsDateTime))
                         {
                             createDate = createDate.HasValue
                                 ? createDate.Value > createdDateAsDateTime ? createDate : createdDateAsDateTime
@@ -132,7 +132,7 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Core
                             $"Arrival Date Time: {eventTracking.eventdate + " " + eventTracking.eventtime}");
                         var formats = new[] { "dd/MM/yyyy h:mm tt" };
                         if (DateTime.TryParseExact(eventTracking.eventdate + " " + eventTracking.eventtime, formats,
-                            null, DateTimeStyles.None, out var deliveryDateAsDateTime)) deliveryDate = deliveryDateAsDateTime;
+                            CultureInfo.InvariantCulture, DateTimeStyles.None, out var deliveryDateAsDateTime)) deliveryDate = deliveryDateAsDateTime;
 
                         var deliveredStatus = "The delivery has been delivered";
 

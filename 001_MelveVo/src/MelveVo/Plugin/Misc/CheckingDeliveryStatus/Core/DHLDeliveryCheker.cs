@@ -92,7 +92,7 @@ public class DHLDeliveryCheker : AbstractDeliveryCheker, IDHLDeliveryCheker
 
                 //OK - Delivered
                 var lastTrack = dhlEvent.Description;
-                var timeStamp = $"{dhlEvent.Date}-{dhlEvent.Time}";
+                var timeStamp = $"{dhlEvent.Date} {dhlEvent.Time}";
 
                 DateTime? createDate = null;
                 DateTime? deliveredDate = null;
@@ -101,7 +101,7 @@ public class DHLDeliveryCheker : AbstractDeliveryCheker, IDHLDeliveryCheker
                     deliveredDate = dateTime;
 
                 var firstEvent = shipment.Events.First();
-                if (DateTime.TryParseExact(firstEvent.Date + "-" + firstEvent.Time, new[] { "yyyy-MM-dd HH:mm:ss" }, null, DateTimeStyles.None, out dateTime))
+                if (DateTime.TryParseExact(firstEvent.Date + " " + firstEvent.Time, new[] { "yyyy-MM-dd HH:mm:ss" }, null, DateTimeStyles.None, out dateTime))
                     createDate = dateTime;
 
                 var information = new DeliveryInformation

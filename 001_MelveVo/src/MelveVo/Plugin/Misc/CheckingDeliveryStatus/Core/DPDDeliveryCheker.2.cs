@@ -53,10 +53,10 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Core
                     //-10-cyfrowe
                     //-12-cyfrowe
                     //-14-cyfrowe
-                    //-15-cyfrowe (w tym przypadku pomijane są pierwsze znaki systemu)
+                    //-15-cyfrowe (w tym przypadku pomijany jest ostatni znak)
                     string trackingNumberValue = trackingNumber;
                     if (lenght == 15)
-                        trackingNumberValue = trackingNumber.Substring(14);
+                        trackingNumberValue = trackingNumber.Substring(0, 14);
 
                     if (trackingNumberValue.All(Char.IsDigit))
                         return true;

@@ -13,7 +13,7 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Core
 {
     public class FastwayDeliveryCheker : AbstractDeliveryCheker, IFastwayDeliveryCheker
     {
-        private const string API = "http://api.fastway.org/v4/tracktrace/pod/";
+        private const string API = "https://api.fastway.org/v4/tracktrace/pod/";
 
         public FastwayDeliveryCheker(IHttpClientFactory httpClientFactory, ILogger logger, CheckingDeliveryStatusSettings checkingDeliveryStatusSettings)
             : base(httpClientFactory, logger, checkingDeliveryStatusSettings)

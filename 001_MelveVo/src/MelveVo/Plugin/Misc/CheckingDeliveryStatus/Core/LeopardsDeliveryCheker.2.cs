@@ -14,7 +14,7 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Core
     {
         #region Fields
 
-        private const string ENDPOINT = "http://www.leopardscod.com/webservice/trackBookedPacket/format/json/";
+        private const string ENDPOINT = "https://www.leopardscod.com/webservice/trackBookedPacket/format/json/";
 
         #endregion
 

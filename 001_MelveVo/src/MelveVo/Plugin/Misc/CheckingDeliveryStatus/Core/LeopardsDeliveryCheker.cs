@@ -42,7 +42,7 @@ public class LeopardsDeliveryCheker : AbstractDeliveryCheker, ILeopardsDeliveryC
     private static DateTime? ParseStatusDate(JToken token)
     {
         return DateTime.TryParseExact($"{token?["date"]} {token?["time"]}".Trim(),
-            "d-M-yyyy hh:mm:ss tt", null, DateTimeStyles.None, out var statusDate) ? statusDate : null;
+            "d-M-yyyy hh:mm:ss tt", CultureInfo.InvariantCulture, DateTimeStyles.None, out var statusDate) ? statusDate : null;
     }
 
     /// <summary>

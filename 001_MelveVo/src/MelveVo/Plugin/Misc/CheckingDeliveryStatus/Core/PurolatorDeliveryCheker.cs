@@ -105,7 +105,7 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Core
                 var client = _httpClientFactory.CreateClient(Nop.Core.Http.NopHttpDefaults.DefaultHttpClient);
 
                 using var message = new HttpRequestMessage(HttpMethod.Post, soapUrl);
-                message.Content = new StringContent(soap, Encoding.UTF8, "application/xml");
+                message.Content = new StringContent(soap, Encoding.UTF8, "application/soap+xml");
                 message.Headers.Add("SOAPAction", SoapAction);
                 message.Headers.Authorization = new AuthenticationHeaderValue("Basic", credentials);
 

@@ -147,7 +147,7 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Core
                         };
 
                         if (statusCategory.Equals("Delivered", StringComparison.InvariantCultureIgnoreCase)
-                            || statusCategory.Equals("Pre-Shipment", StringComparison.InvariantCultureIgnoreCase))
+                            || statusCategory.Equals("Arrived at Post Office", StringComparison.InvariantCultureIgnoreCase))
                         {
                             deliveryInformation.Delivered = true;
                             deliveryInformation.StatusSummary = result

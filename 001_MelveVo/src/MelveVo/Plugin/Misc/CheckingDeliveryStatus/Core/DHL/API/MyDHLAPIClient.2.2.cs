@@ -31,7 +31,7 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Core.DHL.API
                     if (message_Reference_Date != null)
                         request_.Headers.TryAddWithoutValidation("Message-Reference-Date", ConvertToString(message_Reference_Date, System.Globalization.CultureInfo.InvariantCulture));
                     if (plugin_Name != null)
-                        request_.Headers.TryAddWithoutValidation("x-version", ConvertToString(plugin_Name, System.Globalization.CultureInfo.InvariantCulture));
+                        request_.Headers.TryAddWithoutValidation("Plugin-Name", ConvertToString(plugin_Name, System.Globalization.CultureInfo.InvariantCulture));
                     if (plugin_Version != null)
                         request_.Headers.TryAddWithoutValidation("plugin-version", ConvertToString(plugin_Version, System.Globalization.CultureInfo.InvariantCulture));
                     if (shipping_System_Platform_Name != null)

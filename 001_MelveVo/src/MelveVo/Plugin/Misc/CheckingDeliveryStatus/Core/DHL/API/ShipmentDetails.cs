@@ -23,7 +23,7 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Core.DHL.API
         /// </summary>
         [Newtonsoft.Json.JsonProperty("volumetricWeight", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Include)]
         [System.ComponentModel.DataAnnotations.Range(-1.7976931348623157E+308, 999999999999)]
-        public double VolumetricWeight { get; set; }
+        public double? VolumetricWeight { get; set; }
         
         /// <summary>
         /// Indication of a billing scheme.<br/>

@@ -131,17 +131,21 @@ public class ShareYourCartTests : IClassFixture<ShareYourCartTests.Host>
     }
 
     [Fact]
-    public async Task GetCart_refuses_an_empty_cart_and_a_cart_below_the_minimum()
+    public async Task GetCart_and_LoadCoupon_refuse_an_empty_cart_and_a_cart_below_the_minimum()
     {
         var admin = await _host.LoginAsync("admin@example.com", "admin");
         var empty = await PostJsonAsync(admin, "/ShareYourCart/GetCart");
         Assert.False(empty.TryGetProperty("success", out _));
         Assert.False(string.IsNullOrEmpty(empty.GetProperty("errormessage").GetString()));
+        var coupons = FoxNetDiscounts();
+        Assert.Equal(empty.GetProperty("errormessage").GetString(), (await PostJsonAsync(admin, "/ShareYourCart/LoadCoupon")).GetProperty("errormessage").GetString());
 
         var jane = await _host.LoginAsync("jane@example.com", "jane");
         await ConfigureAsync(admin, new() { ["MinimumCartAmount"] = "55.01" });
         var below = await PostJsonAsync(jane, "/ShareYourCart/GetCart");
         Assert.Contains("$55.01", below.GetProperty("errormessage").GetString());
+        Assert.Equal(below.GetProperty("errormessage").GetString(), (await PostJsonAsync(jane, "/ShareYourCart/LoadCoupon")).GetProperty("errormessage").GetString());
+        Assert.Equal(coupons, FoxNetDiscounts());
 
         await ConfigureAsync(admin, new() { ["MinimumCartAmount"] = "55" });
         Assert.True((await PostJsonAsync(jane, "/ShareYourCart/GetCart")).GetProperty("success").GetBoolean());

@@ -317,6 +317,18 @@ namespace MelveVo.Plugin.Misc.ShareYourCart.Controllers
                     });
                 }
             }
+            //купон дается только на корзину, которой можно поделиться: не пустую и не меньше минимальной суммы
+            var cartModel = new ShareYourCartModel();
+            await ShareCartAsync(cartModel);
+            if (!String.IsNullOrWhiteSpace(cartModel.ErrorMessage))
+            {
+                return Json(new
+                {
+                    success = false,
+                    errormessage = cartModel.ErrorMessage
+                });
+            }
+
             //обнуляем переменную промоакции
             string discountCode = "";
             //проверяем используется ли префикс и суффикс для промо кодов и если они присутствуют - формируем структуру с их использованием

@@ -29,6 +29,7 @@ public sealed class SocialLoginFixture : IDisposable
                 .Append(new { Id = "3001", Login = "nomail", Email = (string)null, FirstName = "Noah", LastName = "Mailless" })
                 .Append(new { Id = "3002", Login = "jane", Email = "jane@example.com", FirstName = "Jane", LastName = "Doe" })
                 .Append(new { Id = "3003", Login = "keys-user", Email = "keys@users.example", FirstName = "Kim", LastName = "Keys" })
+                .Append(new { Id = "3004", Login = "gsi-user", Email = "gsi@users.example", FirstName = "Gina", LastName = "Sign" })
         };
         Remote = new RemoteProcess(JsonSerializer.Serialize(data));
         Host = new HostProcess(remote: Remote);
@@ -193,14 +194,25 @@ public class SocialLoginTests : IClassFixture<SocialLoginFixture>
     private static string Credential(object claims) =>
         string.Join(".", new object[] { new { alg = "none", typ = "JWT" }, claims }.Select(part => Convert.ToBase64String(JsonSerializer.SerializeToUtf8Bytes(part)).TrimEnd('=').Replace('+', '-').Replace('/', '_'))) + ".";
 
+    /// <summary>Google Sign-In's way: the stand-in's account chooser for the store's client id signs the user in and gives the credential it posts to the store</summary>
+    private async Task<string> GoogleCredentialAsync(HttpClient browser, string login)
+    {
+        var chooser = "https://accounts.google.com/gsi/select?client_id=Google-id&login_uri=" + Uri.EscapeDataString(Host.BaseAddress + "CCA3A0CE-CA1A-4F8F-B263-E5E54DDDB7B4");
+        var fields = HiddenFields(await browser.GetStringAsync(chooser));
+        fields["login"] = login;
+        fields["action"] = "allow";
+        return HiddenFields(await (await browser.PostAsync(chooser.Split('?')[0], new FormUrlEncodedContent(fields))).Content.ReadAsStringAsync())["credential"];
+    }
+
     [Fact]
-    public async Task Google_sign_in_credential_signs_the_customer_in_and_one_without_email_is_refused()
+    public async Task Google_sign_in_credential_signs_the_customer_in_and_one_without_email_or_not_signed_by_google_is_refused()
     {
         await ConfigureAsync(["facebook"]);
+        Scalar("UPDATE Setting SET Value = 'Google-id' WHERE Name = 'socialexternalauthsettings.googlesignin_clientkeyidentifier'");
         var browser = Host.NewClient();
         var signedIn = await browser.PostAsync("/CCA3A0CE-CA1A-4F8F-B263-E5E54DDDB7B4", new FormUrlEncodedContent(new Dictionary<string, string>
         {
-            ["credential"] = Credential(new { sub = "gsi-1", email = "gsi@users.example", given_name = "Gina", family_name = "Sign" }), ["returnUrl"] = "/cart"
+            ["credential"] = await GoogleCredentialAsync(browser, "gsi-user"), ["returnUrl"] = "/cart"
         }));
         Assert.Equal("/cart", Location(signedIn));
         var customer = (long)Scalar("SELECT Id FROM Customer WHERE Email = 'gsi@users.example'");
@@ -211,13 +223,17 @@ public class SocialLoginTests : IClassFixture<SocialLoginFixture>
         var other = Host.NewClient();
         var refused = await other.PostAsync("/CCA3A0CE-CA1A-4F8F-B263-E5E54DDDB7B4", new FormUrlEncodedContent(new Dictionary<string, string>
         {
-            ["credential"] = Credential(new { sub = "gsi-2", given_name = "No", family_name = "Mail" }), ["returnUrl"] = "/cart"
+            ["credential"] = await GoogleCredentialAsync(other, "nomail"), ["returnUrl"] = "/cart"
         }));
         var page = await other.GetStringAsync(Location(refused));
         Assert.Contains("class=\"error external-auth-error\"", page);
         Assert.DoesNotContain("Log out", page);
-        var broken = await other.PostAsync("/CCA3A0CE-CA1A-4F8F-B263-E5E54DDDB7B4", new FormUrlEncodedContent(new Dictionary<string, string> { ["credential"] = "not-a-token" }));
-        Assert.Contains("AuthGoogleCredential: token error.", await other.GetStringAsync(Location(broken)));
+        foreach (var credential in new[] { "not-a-token", Credential(new { iss = "https://accounts.google.com", aud = "Google-id", sub = "3002", email = "jane@example.com" }) })
+        {
+            var broken = await other.PostAsync("/CCA3A0CE-CA1A-4F8F-B263-E5E54DDDB7B4", new FormUrlEncodedContent(new Dictionary<string, string> { ["credential"] = credential }));
+            Assert.Contains("AuthGoogleCredential: token error.", await other.GetStringAsync(Location(broken)));
+        }
+        Assert.DoesNotContain("Log out", await other.GetStringAsync("/"));
     }
 
     [Fact]

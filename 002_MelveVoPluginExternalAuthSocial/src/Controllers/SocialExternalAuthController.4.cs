@@ -47,6 +47,11 @@ public partial class SocialExternalAuthController : BasePluginController
 
         try
         {
+            //the credential is Google's only when its signature, issuer, audience (this store's client id) and expiry hold
+            await Google.Apis.Auth.GoogleJsonWebSignature.ValidateAsync(credential, new Google.Apis.Auth.GoogleJsonWebSignature.ValidationSettings
+            {
+                Audience = new[] { _socialExternalAuthSettings.GoogleSignIn_ClientKeyIdentifier }
+            });
             var token = new System.IdentityModel.Tokens.Jwt.JwtSecurityTokenHandler().ReadJwtToken(credential);
             var userInfojwt = token.Claims.ToList();
             

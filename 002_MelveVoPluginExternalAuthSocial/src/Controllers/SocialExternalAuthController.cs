@@ -178,6 +178,10 @@ public partial class SocialExternalAuthController : BasePluginController
         model.CryptoProvider = CryptoProviders.GSignIn;
         if (n)
             await LogAsync($"Base models done");
+        await Google.Apis.Auth.GoogleJsonWebSignature.ValidateAsync(credential, new Google.Apis.Auth.GoogleJsonWebSignature.ValidationSettings
+        {
+            Audience = new[] { socialAuthSettings.GoogleSignIn_ClientKeyIdentifier }
+        });
         var jwtToken = handler.ReadJwtToken(credential);
         model.UserDetails.FirstName = jwtToken.Claims.FirstOrDefault(ss => ss.Type == System.Security.Claims.ClaimTypes.GivenName)?.Value ?? "";
         model.UserDetails.LastName = jwtToken.Claims.FirstOrDefault(f => f.Type == System.Security.Claims.ClaimTypes.Surname)?.Value ?? "";

@@ -21,15 +21,15 @@ public sealed class SocialLoginFixture : IDisposable
 
     public SocialLoginFixture()
     {
-        // one account per provider and one user per provider (id 2000 + its index), the user without e-mail, jane of the host's seed, one more
+        // one account per provider and one user per provider (id 2000 + its index, a birthday), the user without e-mail, jane of the host's seed, two more
         var data = new
         {
             Accounts = Providers.Values.Select(p => new { Service = p.Account, Key = p.Account + "-id", Secret = p.Account + "-secret" }),
-            SignInUsers = Schemes.Select((s, i) => new { Id = (2000 + i).ToString(), Login = s.ToLowerInvariant() + "-user", Email = (string)$"{s.ToLowerInvariant()}@users.example", FirstName = "Ann" + i, LastName = "Lee" + i })
-                .Append(new { Id = "3001", Login = "nomail", Email = (string)null, FirstName = "Noah", LastName = "Mailless" })
-                .Append(new { Id = "3002", Login = "jane", Email = "jane@example.com", FirstName = "Jane", LastName = "Doe" })
-                .Append(new { Id = "3003", Login = "keys-user", Email = "keys@users.example", FirstName = "Kim", LastName = "Keys" })
-                .Append(new { Id = "3004", Login = "gsi-user", Email = "gsi@users.example", FirstName = "Gina", LastName = "Sign" })
+            SignInUsers = Schemes.Select((s, i) => new { Id = (2000 + i).ToString(), Login = s.ToLowerInvariant() + "-user", Email = (string)$"{s.ToLowerInvariant()}@users.example", FirstName = "Ann" + i, LastName = "Lee" + i, Birthday = "05/05/1990" })
+                .Append(new { Id = "3001", Login = "nomail", Email = (string)null, FirstName = "Noah", LastName = "Mailless", Birthday = (string)null })
+                .Append(new { Id = "3002", Login = "jane", Email = "jane@example.com", FirstName = "Jane", LastName = "Doe", Birthday = (string)null })
+                .Append(new { Id = "3003", Login = "keys-user", Email = "keys@users.example", FirstName = "Kim", LastName = "Keys", Birthday = (string)null })
+                .Append(new { Id = "3004", Login = "gsi-user", Email = "gsi@users.example", FirstName = "Gina", LastName = "Sign", Birthday = (string)null })
         };
         Remote = new RemoteProcess(JsonSerializer.Serialize(data));
         Host = new HostProcess(remote: Remote);
@@ -294,7 +294,10 @@ public class SocialLoginTests : IClassFixture<SocialLoginFixture>
         Assert.Equal(email, Scalar("SELECT Email FROM Customer WHERE Id = $id", ("$id", customer)) as string);
         Assert.Equal(firstName, Attribute(customer, "FirstName"));
         if (scheme == "facebook")
+        {
             Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM Picture WHERE Id = $id", ("$id", Attribute(customer, "AvatarPictureId"))));
+            Assert.StartsWith("1990-05-05", Attribute(customer, "DateOfBirth"));
+        }
     }
 }
 

@@ -46,6 +46,7 @@ namespace MelveVo.Plugin.ExternalAuth.Social
         public const string FirstNameClaimType = ClaimTypes.GivenName;
         public const string LastNameClaimType = ClaimTypes.Surname;
         public const string GenderClaimType = ClaimTypes.Gender;
+        public const string DateOfBirthClaimType = ClaimTypes.DateOfBirth;
     }
 }
 

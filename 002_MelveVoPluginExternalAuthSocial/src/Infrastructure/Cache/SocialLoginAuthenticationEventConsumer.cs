@@ -173,7 +173,7 @@ namespace MelveVo.Plugin.ExternalAuth.Social.Infrastructure.Cache
             if (!DoB.HasValue)
             {
                 // Request date of birth
-                var dob = eventMessage.AuthenticationParameters.Claims?.FirstOrDefault(claim => claim.Type == ExternalAuthenticationDefaults.GenderClaimType)?.Value;
+                var dob = eventMessage.AuthenticationParameters.Claims?.FirstOrDefault(claim => claim.Type == ExternalAuthenticationDefaults.DateOfBirthClaimType)?.Value;
                 DoB = TryParseDateTime(dob);
                 if (DoB.HasValue)
                 {

@@ -1,5 +1,5 @@
 // Stand-in for Purolator's tracking web service (webservices.purolator.com, devwebservices.purolator.com):
-// TrackPackagesByPin over SOAP 1.2 with Basic auth (key:password), answering from the "Purolator" accounts and
+// TrackPackagesByPin over SOAP 1.2 (application/soap+xml, else 415) with Basic auth (key:password), answering from the "Purolator" accounts and
 // parcels of the data file in the service's XML.
 using System.Xml.Linq;
 

@@ -39,7 +39,7 @@ public class StampsConnectorTests : IClassFixture<StampsConnectorTests.Servers>
         (4101, "US-Priority Mail", 20, 30, 20, null), (4102, "US-Priority Mail", 20, 30, 20, null), (4103, "US-Priority Mail", 20, 30, 20, null),
         (4104, "Next Day Air", 20, 30, 20, null), (4105, "US-Priority Mail", 20, 10, 20, null), (4106, "US-Priority Mail", 10, 30, 20, null),
         (4107, "US-Priority Mail", 20, 30, 30, null), (4108, "US-Priority Mail", 20, 35, 30, Delivered4108),
-        (4109, "US-Priority Mail (with Delivery Confirmation)", 20, 30, 20, null)
+        (4109, "US-Priority Mail (with Delivery Confirmation)", 20, 30, 20, null), (4110, "US-Priority Mail", 20, 30, 20, null)
     ];
 
     private static string EditSeed(string seed)
@@ -59,6 +59,9 @@ public class StampsConnectorTests : IClassFixture<StampsConnectorTests.Servers>
             root["Shipment"]!.AsArray().Add(new JsonObject { ["Id"] = order.Id, ["OrderId"] = order.Id, ["TrackingNumber"] = order.Tracking, ["ShippedDateUtc"] = "2026-12-02T08:00:00Z", ["CreatedOnUtc"] = "2026-12-02T08:00:00Z" });
             root["ShipmentItem"]!.AsArray().Add(new JsonObject { ["Id"] = order.Id, ["ShipmentId"] = order.Id, ["OrderItemId"] = order.Id, ["Quantity"] = 1 });
         }
+        //a gift card, which is not shipped, beside 4101's lamp; a shipment of 4110 not yet given a tracking number
+        root["OrderItem"]!.AsArray().Add(new JsonObject { ["Id"] = 4201, ["OrderId"] = 4101, ["ProductId"] = 3, ["Quantity"] = 1, ["ItemWeight"] = 0.5 });
+        root["Shipment"]!.AsArray().Add(new JsonObject { ["Id"] = 4110, ["OrderId"] = 4110, ["CreatedOnUtc"] = "2026-12-10T10:00:00Z" });
         return root.ToJsonString();
     }
 
@@ -263,6 +266,8 @@ public class StampsConnectorTests : IClassFixture<StampsConnectorTests.Servers>
         var withConfirmation = PdfText(await (await GenerateLabelAsync(admin, 4109)).Content.ReadAsByteArrayAsync());
         Assert.Contains("USPS US-PM", withConfirmation);
         Assert.Equal(Postage(PdfText(label)) + 0.90m, Postage(withConfirmation));
+        await GenerateLabelAsync(admin, 4110);
+        Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM Shipment WHERE OrderId = @id AND TrackingNumber IS NOT NULL", 4110));
 
         var shipmentId = (long)Scalar("SELECT Id FROM Shipment WHERE OrderId = @id", 4101);
         Assert.Contains("RePrintShippingLabel", await admin.GetStringAsync($"/Admin/Order/ShipmentDetails/{shipmentId}"));

@@ -1,4 +1,5 @@
 // Stand-in for the host platform's order, shipment and order-processing services.
+using Nop.Core.Domain.Catalog;
 using Nop.Core.Domain.Customers;
 using Nop.Core.Domain.Messages;
 using Nop.Core.Domain.Orders;
@@ -74,9 +75,12 @@ namespace Nop.Services.Orders
         private readonly Nop.Services.Shipping.IShipmentService _shipmentService;
         private readonly IRepository<Customer> _customerRepository;
         private readonly IRepository<QueuedEmail> _emailRepository;
+        private readonly IRepository<Product> _productRepository;
 
-        public OrderProcessingService(IOrderService orderService, Nop.Services.Shipping.IShipmentService shipmentService, IRepository<Customer> customerRepository, IRepository<QueuedEmail> emailRepository)
+        public OrderProcessingService(IOrderService orderService, Nop.Services.Shipping.IShipmentService shipmentService, IRepository<Customer> customerRepository, IRepository<QueuedEmail> emailRepository,
+            IRepository<Product> productRepository)
         {
+            _productRepository = productRepository;
             _orderService = orderService;
             _shipmentService = shipmentService;
             _customerRepository = customerRepository;
@@ -90,7 +94,7 @@ namespace Nop.Services.Orders
                 await _emailRepository.InsertAsync(new QueuedEmail { To = customer.Email, Subject = subject, Body = subject, CreatedOnUtc = DateTime.UtcNow });
         }
 
-        /// <summary>Shipped when every order item is in a shipped shipment, else partially shipped</summary>
+        /// <summary>Shipped when every order item that ships (its product is ship-enabled) is in a shipped shipment, else partially shipped</summary>
         private async Task<bool> AllItemsAsync(Order order, Func<Shipment, bool> done)
         {
             var shipments = await _shipmentService.GetShipmentsByOrderIdAsync(order.Id);
@@ -98,7 +102,10 @@ namespace Nop.Services.Orders
             foreach (var shipment in shipments.Where(done))
                 foreach (var item in await _shipmentService.GetShipmentItemsByShipmentIdAsync(shipment.Id))
                     counted[item.OrderItemId] = counted.GetValueOrDefault(item.OrderItemId) + item.Quantity;
-            var items = await _orderService.GetOrderItemsAsync(order.Id);
+            var items = new List<OrderItem>();
+            foreach (var item in await _orderService.GetOrderItemsAsync(order.Id))
+                if ((await _productRepository.GetByIdAsync(item.ProductId))?.IsShipEnabled == true)
+                    items.Add(item);
             return items.Any() ? items.All(i => counted.GetValueOrDefault(i.Id) >= i.Quantity) : shipments.All(done);
         }
 

@@ -205,7 +205,7 @@ namespace MelveVo.Plugin.Misc.StampsConnector.Services
             {
                 if (!string.IsNullOrWhiteSpace(file))
                 {
-                    var path = _sService.GetShippingLabelsFolder() + "\\" + file;
+                    var path = Path.Combine(_sService.GetShippingLabelsFolder(), file);
                     if (file.EndsWith(".pdf", StringComparison.InvariantCultureIgnoreCase))
                     {
                         try
@@ -218,6 +218,7 @@ namespace MelveVo.Plugin.Misc.StampsConnector.Services
                             for (int i = 1; i <= pages; i++)
                             {
                                 doc.SetPageSize(reader.GetPageSizeWithRotation(i));
+                                doc.NewPage();
 
                                 PdfImportedPage importedPage = pdfWriter.GetImportedPage(reader, i);
 

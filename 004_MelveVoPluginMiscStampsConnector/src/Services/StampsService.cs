@@ -647,7 +647,7 @@ namespace MelveVo.Plugin.Misc.StampsConnector.Services
                 string number = trackingNumber;
                 //Check tracking number for duplicate
                 var exisitingShipment = (await this._shipmentService.GetShipmentsByOrderIdAsync(order.Id))
-                    .Where(s => s.TrackingNumber.Equals(number, StringComparison.InvariantCultureIgnoreCase)).Count();
+                    .Where(s => number.Equals(s.TrackingNumber, StringComparison.InvariantCultureIgnoreCase)).Count();
                 if (exisitingShipment > 0)
                 {
                     //shipment with the specified tracking number already exists
@@ -674,6 +674,8 @@ namespace MelveVo.Plugin.Misc.StampsConnector.Services
                     var shipmentQty = orderItem.Quantity;
 
                     var product = await this._productService.GetProductByIdAsync(orderItem.ProductId);
+                    if (!product.IsShipEnabled)
+                        continue;
                     var warehouseId = product.WarehouseId;
                     {
                         var itemWeight = orderItem.ItemWeight;

@@ -119,7 +119,7 @@ namespace MelveVo.Plugin.Misc.CheckingDeliveryStatus.Core
                             CultureInfo.InvariantCulture, DateTimeStyles.None, out var createdDateAsDateTime))
                         {
                             createDate = createDate.HasValue
-                                ? createDate.Value > createdDateAsDateTime ? createDate : createdDateAsDateTime
+                                ? createDate.Value < createdDateAsDateTime ? createDate : createdDateAsDateTime
                                 : createdDateAsDateTime;
                         }
                     }

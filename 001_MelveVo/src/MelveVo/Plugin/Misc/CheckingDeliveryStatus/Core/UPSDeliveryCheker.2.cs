@@ -164,7 +164,7 @@ public class UPSDeliveryCheker : AbstractDeliveryCheker, IUPSDeliveryCheker
             var timeOfDelivery = delivered.Time;
             var dateOfDelivery = delivered.Date + " " + timeOfDelivery;
             DateTime? deliveryDate = null;
-            var dateFormats = new[] { "yyyyMMdd hh:mm:ss" };
+            var dateFormats = new[] { "yyyyMMdd HHmmss" };
             if (DateTime.TryParseExact(dateOfDelivery, dateFormats, null, System.Globalization.DateTimeStyles.None, out var parsedDateOfDelivery))
             {
                 deliveryDate = parsedDateOfDelivery;

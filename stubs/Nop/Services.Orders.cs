@@ -80,11 +80,11 @@ namespace Nop.Services.Orders
         public OrderProcessingService(IOrderService orderService, Nop.Services.Shipping.IShipmentService shipmentService, IRepository<Customer> customerRepository, IRepository<QueuedEmail> emailRepository,
             IRepository<Product> productRepository)
         {
-            _productRepository = productRepository;
             _orderService = orderService;
             _shipmentService = shipmentService;
             _customerRepository = customerRepository;
             _emailRepository = emailRepository;
+            _productRepository = productRepository;
         }
 
         private async Task NotifyAsync(Order order, string subject)
